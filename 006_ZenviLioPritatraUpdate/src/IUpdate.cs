@@ -1,0 +1,7 @@
+namespace ZenviLio.Pritatra.Update
+{
+    interface IUpdate
+    {
+        void Update();
+    }
+}

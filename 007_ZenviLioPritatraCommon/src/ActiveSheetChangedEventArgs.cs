@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenviLio.Pritatra.Common
+{
+    public class ActiveSheetChangedEventArgs : EventArgs
+    {
+        public FarPoint.Win.Spread.FpSpread ExcelGrid { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenviLio.Pritatra.Common
+{
+    public class SummaryEventArgs : EventArgs
+    {
+        public SummaryType Type { get; set; } = SummaryType.All;
+    }
+}

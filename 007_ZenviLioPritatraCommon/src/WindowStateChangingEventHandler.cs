@@ -1,0 +1,9 @@
+using System;
+
+namespace ZenviLio.Pritatra.Common
+{
+    public class WindowStateChangingEventHandler : EventArgs
+    {
+        public WindowState WindowState { get; set; }
+    }
+}
