@@ -480,7 +480,7 @@ namespace ElviTia
         
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -45,6 +45,24 @@ namespace ZenviLio.Pritatra.Common
         /// 检查项
         /// </summary>
         Checkout =9,
+        /// <summary>
+        /// 施工方常用信息（公用信息项，单元格标记 "5,编码"）
+        /// </summary>
+        fpTempConstructing = CommonInfo,
+        /// <summary>
+        /// 监理方结论（系统信息项，单元格标记 "4,编码"）
+        /// </summary>
+        fpTempSupervision = SystemInfo,
+        /// <summary>
+        /// 日期
+        /// </summary>
+        fpTempDate = Datetime,
+        /// <summary>
+        /// 原始记录：审查人、检查人、日期
+        /// </summary>
+        EnginnerInfoExaminerName = CommonInfo,
+        EnginnerInfoInspectorName = SystemInfo,
+        EnginnerInfoSpreadTime = Datetime,
     }
     /// <summary>
     /// 按钮事件
@@ -146,7 +164,21 @@ namespace ZenviLio.Pritatra.Common
         /// <summary>
         /// 官网
         /// </summary>
-        Website = 23
+        Website = 23,
+        /// <summary>
+        /// 功能区按钮使用的名称
+        /// </summary>
+        New = NewEngineering,
+        Open = OpenEngineering,
+        Save = SaveEngineering,
+        Project = EngineeringInfo,
+        LogoOut = Logout,
+        AddImageTex = InsertImageText,
+        DrawSketch = DrawCAD,
+        PrintPreview = Preview,
+        AboutSoftware = About,
+        UpdateSoftware = Update,
+        AddQqGroup = AddQQGroup,
     }
     /// <summary>
     /// 对象绑定类型
@@ -182,7 +214,9 @@ namespace ZenviLio.Pritatra.Common
         /// <summary>
         /// 按部位及等级统计
         /// </summary>
-        PartGrade=2
+        PartGrade=2,
+        StatGrade = Grade,
+        StatPartGrade = PartGrade,
     }
     /// <summary>
     /// 汇总类型
@@ -223,7 +257,8 @@ namespace ZenviLio.Pritatra.Common
         /// Close is listed as a state here, unlike the Windows Forms FormWindowState enumeration,
         /// so values cannot be cast directly between the two types.
         /// </summary>
-        Close = 4
+        Close = 4,
+        Maxmized = Maximized,
     }
     /// <summary>
     /// 输出纸张类型
@@ -255,7 +290,19 @@ namespace ZenviLio.Pritatra.Common
         /// so existing numbers should not be reordered.
         /// </summary>
         LocalFile = 2,
-        EngineeringSounceDB=3
+        EngineeringSounceDB=3,
+        /// <summary>
+        /// 数据层与主窗体使用的名称
+        /// </summary>
+        Library = LibraryFile,
+        LIBDB = LibraryFile,
+        Datafile = DataFile,
+        PROJECT = DataFile,
+        SQLite = DataFile,
+        LocalDB = LocalFile,
+        LOCDB = LocalFile,
+        NewDB = EngineeringSounceDB,
+        NEWDB = EngineeringSounceDB,
     }
     /// <summary>
     /// 子表单对象文件类型
@@ -277,7 +324,34 @@ namespace ZenviLio.Pritatra.Common
         /// </summary>
         jpeg = 5,
         bmp = 6,
-        wmf = 7
+        wmf = 7,
+        /// <summary>
+        /// 表格控件自身的 XML 格式（用 Open 打开）
+        /// </summary>
+        XML = xml,
+        Spread = xml,
+        SpreadSheet = xml,
+        Sfc = xml,
+        Tables = xml,
+        ST = xml,
+        FarPointJRTable = xml,
+        EpoSPD = xml,
+        SXJSON = xml,
+        /// <summary>
+        /// Excel 文件（用 OpenExcel 打开）
+        /// </summary>
+        Excel = xls,
+        /// <summary>
+        /// 临时文件
+        /// </summary>
+        TEMP_CAD = dwg,
+        TEMP_BMP = bmp,
+        TEMP_CAD_WMF = wmf,
+        /// <summary>
+        /// 模板库中的目录节点，没有表格内容
+        /// </summary>
+        db3 = 8,
+        Default = None,
     }
     /// <summary>
     /// 信息类型
@@ -295,7 +369,18 @@ namespace ZenviLio.Pritatra.Common
         /// <summary>
         /// 系统信息项
         /// </summary>
-        System=2
+        System=2,
+        /// <summary>
+        /// 公用信息项（LocalCommonInfo）
+        /// </summary>
+        OrgCommmonInfo = Common,
+        Construction = Common,
+        Examiner = Common,
+        /// <summary>
+        /// 系统信息项（LocalSystemInfo）
+        /// </summary>
+        Supervision = System,
+        Inspector = System,
     }
     /// <summary>
     /// 用户登录类型
@@ -313,7 +398,9 @@ namespace ZenviLio.Pritatra.Common
         /// <summary>
         /// 已经锁定状态登录
         /// </summary>
-        Lock=2
+        Lock=2,
+        LoginOnlione = Web,
+        LoginByLock = Lock,
     }
     /// <summary>
     /// 操作类型
@@ -355,7 +442,31 @@ namespace ZenviLio.Pritatra.Common
         /// <summary>
         /// 有限制
         /// </summary>
-        RightLimit=2
+        RightLimit=2,
+        /// <summary>
+        /// 未设置
+        /// </summary>
+        Default = None,
+        /// <summary>
+        /// 注册用户（管理员）
+        /// </summary>
+        Admin = 3,
+        /// <summary>
+        /// 试用
+        /// </summary>
+        Test = 4,
+        /// <summary>
+        /// 临时使用
+        /// </summary>
+        TempUse = 5,
+        /// <summary>
+        /// 在线登录的注册用户
+        /// </summary>
+        RegisterburglarUse = 6,
+        /// <summary>
+        /// 子用户
+        /// </summary>
+        ChildUser = 7,
     }
     /// <summary>
     /// 模板表格类型
@@ -410,6 +521,21 @@ namespace ZenviLio.Pritatra.Common
         /// <summary>
         /// 用户模板
         /// </summary>
-        UserTemplet=2
+        UserTemplet=2,
+        /// <summary>
+        /// 自制表格
+        /// </summary>
+        自制 = NormalUserTable,
+        /// <summary>
+        /// 导入的用户模板
+        /// </summary>
+        UserInputTable = UserTemplet,
+        /// <summary>
+        /// 组卷用表格
+        /// </summary>
+        Assignment = 3,
+        AssignmentTableCheckout = 4,
+        NotAssignment = 5,
+        DispatchTemple = 6,
     }
 }
