@@ -21,7 +21,7 @@ namespace ZenviLio.FpSpreadExt
             // Starts label 0 its own width left of the cell's centre line. Example: cell x 0,
             // width 100, text 30 wide, left padding 5 gives x1 = 50 - 30 - 5 = 15.
             var x1 = r.X + r.Width / 2 - size.Width - appearance.CellPadding.Left;
-            var y1 = r.Y + appearance.CellPadding.Top;
+            float y1 = r.Y + appearance.CellPadding.Top;
             var RectF = new RectangleF(x1, y1, r.Right - x1 - appearance.CellPadding.Left, size.Height);
             m_TextList[0].DrawString(g, RectF, appearance);
             //21区域

@@ -21,6 +21,18 @@ namespace ZenviLio.Pritatra.Business
             LibraryInfo = new List<LibraryEnginnering>();
         }
 
+        /// <summary>
+        /// 读取工程文件中的工程信息和工程设置
+        /// </summary>
+        public EngineerInfo(IDataBase IDBDatafile)
+            : this()
+        {
+            this.IDBDatafile = IDBDatafile;
+            LoadEngineerInfoDefaultValue();
+            EngineerSet = new EngineerSet(IDBDatafile);
+            EngineerSet.Load();
+        }
+
         public LocalSystemSet LocalSystemSet { get; set; }
         public string EngineerID { get; set; }
         public IDataBase IDBDatafile { get; set; }

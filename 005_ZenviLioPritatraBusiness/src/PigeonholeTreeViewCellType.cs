@@ -64,7 +64,7 @@ namespace ZenviLio.Pritatra.Business
         /// <param name="isSelected">是否被选择</param>
         /// <param name="isLocked">是否被锁定</param>
         /// <param name="zoomFactor">默认缩放为1，100%不变</param>
-        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(Graphics g, Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
             // The base cell is painted with empty text so the indented text drawn below is not
             // doubled.

@@ -6,10 +6,7 @@ using FarPoint.Win.Spread.ExcelIO;
 using ZenviLio.Pritatra.Common;
 using ZenviLio.Pritatra.Data;
 using FarPoint.Win.Spread.Model;
-using EvmeLia;
-using ZenviLio.Pritatra.Data.Excel;
 using System.Drawing.Design;
-using ZenviLio.Pritatra.Business.Assembly;
 using System.Drawing.Printing;
 
  

@@ -9,7 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using ZenviLio.Pritatra.Common;
 using FarPoint.Win.Spread;
-using ZenviLio.Pritatra.Business.Bases.BaseFrm;
 using System.Data.Common;
 using FarPoint.Win.Spread.Model;
 

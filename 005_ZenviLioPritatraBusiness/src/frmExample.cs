@@ -4,7 +4,6 @@ using System.IO.Compression;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using ZenviLio.Pritatra.Business;
-using ZenviLio.Pritatra.Control;
 using ZenviLio.Pritatra.Common;
 using System.Data;
 using System.Data.SQLite;

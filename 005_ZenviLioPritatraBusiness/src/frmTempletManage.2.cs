@@ -1,5 +1,4 @@
 using FarPoint.Win.Spread;
-using ZenviLio.Pritatra.Common.Controls;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

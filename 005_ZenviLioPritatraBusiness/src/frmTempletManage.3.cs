@@ -7,9 +7,6 @@ using FarPoint.Excel;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using ZenviLio.DataAccess;
-using ZenviLio.DataAccess.Common;
-using ZenviLio.DataAccess.Common.Entities;
 using ZenviLio.Pritatra.Common;
 using ElviTia;
 

@@ -791,7 +791,7 @@ namespace ZenviLio.Pritatra.Business
             {
                 // The range end is inclusive, hence the -1 on both counts. Each change goes
                 // through the undo manager so it can be undone.
-                fpSpreadTemplet.UndoManager.PerformUndoAction(new SpreadDesignerRibbonControl.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "HorizontalAlignment", value));
+                fpSpreadTemplet.UndoManager.PerformUndoAction(new ZenviLio.FpSpreadExt.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "HorizontalAlignment", value));
             }
             rbAlignLeft.Checked = !rbAlignLeft.Checked;
             rbAlignCenter.Checked = false;
@@ -804,7 +804,7 @@ namespace ZenviLio.Pritatra.Business
 
             foreach (CellRange range in this.GetSpreadSelections())
             {
-                fpSpreadTemplet.UndoManager.PerformUndoAction(new SpreadDesignerRibbonControl.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "HorizontalAlignment", value));
+                fpSpreadTemplet.UndoManager.PerformUndoAction(new ZenviLio.FpSpreadExt.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "HorizontalAlignment", value));
             }
             rbAlignCenter.Checked = !rbAlignCenter.Checked;
             rbAlignLeft.Checked = false;
@@ -817,7 +817,7 @@ namespace ZenviLio.Pritatra.Business
 
             foreach (CellRange range in this.GetSpreadSelections())
             {
-                fpSpreadTemplet.UndoManager.PerformUndoAction(new SpreadDesignerRibbonControl.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "HorizontalAlignment", value));
+                fpSpreadTemplet.UndoManager.PerformUndoAction(new ZenviLio.FpSpreadExt.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "HorizontalAlignment", value));
             }
             rbAlignRight.Checked = !rbAlignRight.Checked;
             rbAlignCenter.Checked = false;
@@ -830,7 +830,7 @@ namespace ZenviLio.Pritatra.Business
 
             foreach (CellRange range in this.GetSpreadSelections())
             {
-                fpSpreadTemplet.UndoManager.PerformUndoAction(new SpreadDesignerRibbonControl.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "VerticalAlignment", value));
+                fpSpreadTemplet.UndoManager.PerformUndoAction(new ZenviLio.FpSpreadExt.PropertyChangeUndoAction(fpSpreadTemplet.ActiveSheet.Cells[range.Row, range.Column, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1], "VerticalAlignment", value));
             }
             rbAlignTop.Checked = !rbAlignTop.Checked;
             rbAlignBottom.Checked = false;

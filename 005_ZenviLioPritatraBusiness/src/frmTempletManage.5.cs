@@ -15,7 +15,7 @@ using JRControls;
 using System.Drawing;
 using NLog;
 
-using SpreadDesignerRibbonControl;
+using ZenviLio.FpSpreadExt;
 using FarPoint.Win.Spread.Model;
 using System.Linq;
 

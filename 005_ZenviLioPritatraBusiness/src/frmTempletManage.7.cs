@@ -1,6 +1,5 @@
 using ZenviLio.Pritatra.Common;
 using ZenviLio.Pritatra.Data;
-using ZenviLio.Pritatra.UI;
 using System;
 using System.Data;
 using System.Drawing;
