@@ -1,7 +1,13 @@
-// SKELETON — to be written
+// 替代品：MyCellType 的编辑控件，一个无边框文本框，表格控件把它放在单元格上编辑文本。
+using System.Windows.Forms;
+
 namespace ZenviLio.Pritatra.Business
 {
-    public class MyEditorControl : System.Windows.Forms.TextBox
+    public class MyEditorControl : TextBox
     {
+        public MyEditorControl()
+        {
+            this.BorderStyle = BorderStyle.None;
+        }
     }
 }

@@ -1,10 +1,54 @@
-// SKELETON — to be written
+// 替代品：检验批容量窗口，分别输入大开挖基础、独立柱基和基槽三部分的数量。
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace ZenviLio.Pritatra.Business
 {
+    /// <summary>
+    /// 检验批容量：大开挖基础(㎡)、独立柱基(个)、基槽(m)，0 表示没有这一部分
+    /// </summary>
     public class frmCheckoutVolume : BForm
     {
-        public int DuyBase { get; set; }
-        public int AloneBase { get; set; }
-        public int BaseSlot { get; set; }
+        private NumericUpDown[] m_Values = new NumericUpDown[3];
+
+        public frmCheckoutVolume()
+        {
+            this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.ClientSize = new Size(300, 160);
+            string[] captions = { "大开挖基础：", "独立柱基：", "基槽：" };
+            string[] units = { "㎡", "个", "m" };
+            for (int i = 0; i < captions.Length; i++)
+            {
+                this.panelCenter.Controls.Add(new Label { Location = new Point(12, 18 + i * 30), Size = new Size(90, 16), Text = captions[i], TextAlign = ContentAlignment.MiddleRight });
+                this.m_Values[i] = new NumericUpDown { Location = new Point(106, 16 + i * 30), Size = new Size(140, 21), Maximum = 99999999 };
+                this.panelCenter.Controls.Add(this.m_Values[i]);
+                this.panelCenter.Controls.Add(new Label { Location = new Point(252, 18 + i * 30), AutoSize = true, Text = units[i] });
+            }
+            this.btnCancel.Text = "取消";
+            this.btnOK.DialogResult = DialogResult.OK;
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnCancel;
+            this.FormText = this.Text = "检验批容量";
+            this.ShowButtons(false, false, false, true);
+        }
+
+        public int DuyBase
+        {
+            get { return (int)this.m_Values[0].Value; }
+            set { this.m_Values[0].Value = value; }
+        }
+
+        public int AloneBase
+        {
+            get { return (int)this.m_Values[1].Value; }
+            set { this.m_Values[1].Value = value; }
+        }
+
+        public int BaseSlot
+        {
+            get { return (int)this.m_Values[2].Value; }
+            set { this.m_Values[2].Value = value; }
+        }
     }
 }

@@ -50,7 +50,8 @@ namespace ZenviLio.Pritatra.Common
         /// </summary>
         public static string GetRunPath()
         {
-            return AppDomain.CurrentDomain.BaseDirectory;
+            string path = AppDomain.CurrentDomain.BaseDirectory;
+            return path.EndsWith(Path.DirectorySeparatorChar.ToString()) ? path : path + Path.DirectorySeparatorChar;
         }
 
         /// <summary>

@@ -180,7 +180,7 @@ namespace FarPoint.Win.Spread
             {
                 PointF[] pts = kv.Value.Where(pt => !float.IsNaN(pt.Y)).Select(pt => new PointF(X(pt.X), Y(pt.Y))).ToArray();
                 using (Pen pen = new Pen(color(kv.Key), 1.5f))
-                using (SolidBrush b = new SolidBrush(color(kv.Key)))
+                using (SolidBrush b = new SolidBrush((((kv.Key as LineSeries)?.PointFill ?? (kv.Key as XYPointSeries)?.PointFill) as SolidFill)?.Color ?? color(kv.Key)))
                 {
                     if ((kv.Key is LineSeries || kv.Key is XYLineSeries) && pts.Length > 1)
                     {

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.Model;
@@ -90,24 +89,23 @@ namespace FarPoint.Win.Spread
             m_Sheet = sheet;
             m_Info = info;
             m_Doc = doc;
-            doc.BeginPrint += (s, e) => Begin(e);
+            doc.BeginPrint += (s, e) => Begin();
             doc.PrintPage += (s, e) => Page(e, doc.PrintController.IsPreview);
         }
 
-        private void Begin(PrintEventArgs e)
+        private void Begin()
         {
             PaperSize paper = m_Info.PaperSize ?? m_Doc.DefaultPageSettings.PaperSize;
             Size size = m_Info.Orientation == PrintOrientation.Landscape ? new Size(paper.Height, paper.Width) : new Size(paper.Width, paper.Height);
             m_Layout = new PrintLayout(m_Sheet, m_Info, size);
             m_Next = 0;
-            // 没有要打印的页（页码范围在页数之外）时整个作业取消
-            e.Cancel = m_Layout.Pages.Count == 0;
         }
 
         private void Page(PrintPageEventArgs e, bool preview)
         {
+            // 预览页本身就是每英寸 100 像素的位图；打印机用 300 dpi，图形原点在不可打印边处
             PointF hard = preview ? PointF.Empty : new PointF(e.PageSettings.HardMarginX, e.PageSettings.HardMarginY);
-            m_Layout.Draw(e.Graphics, m_Next++, hard);
+            m_Layout.Draw(e.Graphics, m_Next++, hard, preview ? 100 : 300);
             e.HasMorePages = m_Next < m_Layout.Pages.Count;
         }
 
@@ -115,11 +113,7 @@ namespace FarPoint.Win.Spread
         internal void Run(PrintController pc)
         {
             PrintEventArgs pe = new PrintEventArgs();
-            Begin(pe);
-            if (pe.Cancel)
-            {
-                return;
-            }
+            Begin();
             pc.OnStartPrint(m_Doc, pe);
             PrintPageEventArgs e;
             do
@@ -180,9 +174,11 @@ namespace FarPoint.Win.Spread
             }
             else if (info.PrintType == PrintType.PageRange)
             {
-                // 页码从 1 起；PageEnd 小于 PageStart（含未设置的 -1）时印到最后一页
-                int from = Math.Max(1, info.PageStart), to = info.PageEnd < from ? Pages.Count : Math.Min(info.PageEnd, Pages.Count);
-                Pages = from > Pages.Count ? new List<CellRange>() : Pages.GetRange(from - 1, to - from + 1);
+                // 页码从 1 起，PageEnd 小于 PageStart（含未设置的 -1）时印到最后一页；超出页数的部分收到最后一页，
+                // 因为 PrintForm 按页码逐张打印整表（每表通常只有一页），超出时仍要印出该表
+                int from = Math.Min(Math.Max(1, info.PageStart), Pages.Count);
+                int to = info.PageEnd < from ? Pages.Count : Math.Min(info.PageEnd, Pages.Count);
+                Pages = Pages.GetRange(from - 1, to - from + 1);
             }
         }
 
@@ -236,12 +232,12 @@ namespace FarPoint.Win.Spread
             return list;
         }
 
-        // 画第 index 页；hardMargin 为打印机不可打印边（1/100 英寸），图形原点在那里
-        internal void Draw(Graphics g, int index, PointF hardMargin)
+        // 画第 index 页：先按 dpi 画进整页位图再贴到页面上（Mono 的打印图形在裁剪区内画字会错位、丢字）。
+        // 位图声明为 96 dpi，世界单位是屏幕像素，磅字号与行高列宽的比例与屏幕一致
+        internal void Draw(Graphics g, int index, PointF hardMargin, int dpi)
         {
             CellRange p = Pages[index];
-            SizeF body = new SizeF(Length(false, p.Column, p.ColumnCount), Length(true, p.Row, p.RowCount));
-            SizeF all = new SizeF(m_HeaderWidth + body.Width, m_HeaderHeight + body.Height);
+            SizeF all = new SizeF(m_HeaderWidth + Length(false, p.Column, p.ColumnCount), m_HeaderHeight + Length(true, p.Row, p.RowCount));
             float x = Area.Left, y = Area.Top;
             if (m_Info.Centering == Centering.Horizontal || m_Info.Centering == Centering.Both)
             {
@@ -251,24 +247,31 @@ namespace FarPoint.Win.Spread
             {
                 y += (Area.Height - all.Height * Zoom * PxToInch100) / 2;
             }
-            GraphicsState state = g.Save();
-            // 打印图形的页单位是 1/100 英寸；像素到页单位和缩放都用世界变换（libgdiplus 的 PageScale 不可靠）
-            g.TranslateTransform(x - hardMargin.X, y - hardMargin.Y);
-            g.ScaleTransform(Zoom * PxToInch100, Zoom * PxToInch100);
-            PointF origin = new PointF(m_HeaderWidth, m_HeaderHeight);
-            if (m_HeaderWidth > 0 || m_HeaderHeight > 0)
+            using (Bitmap page = new Bitmap(Math.Max(1, PageSize.Width * dpi / 100), Math.Max(1, PageSize.Height * dpi / 100)))
             {
-                SheetRenderer.PaintHeaders(g, m_Sheet, p.Row, p.Column, p.RowCount, p.ColumnCount, origin, 1, m_HeaderWidth > 0, m_HeaderHeight > 0);
-            }
-            SheetRenderer.PaintCells(g, m_Sheet, p.Row, p.Column, p.RowCount, p.ColumnCount, origin, 1, m_Info.ShowGrid, true);
-            if (m_Info.ShowBorder)
-            {
-                using (Pen pen = new Pen(Color.Black, 1 / Zoom))
+                page.SetResolution(96, 96);
+                using (Graphics pg = Graphics.FromImage(page))
                 {
-                    g.DrawRectangle(pen, 0, 0, all.Width, all.Height);
+                    pg.Clear(Color.White);
+                    pg.ScaleTransform(dpi / 96f, dpi / 96f);
+                    pg.TranslateTransform(x / PxToInch100, y / PxToInch100);
+                    pg.ScaleTransform(Zoom, Zoom);
+                    PointF origin = new PointF(m_HeaderWidth, m_HeaderHeight);
+                    if (m_HeaderWidth > 0 || m_HeaderHeight > 0)
+                    {
+                        SheetRenderer.PaintHeaders(pg, m_Sheet, p.Row, p.Column, p.RowCount, p.ColumnCount, origin, 1, m_HeaderWidth > 0, m_HeaderHeight > 0);
+                    }
+                    SheetRenderer.PaintCells(pg, m_Sheet, p.Row, p.Column, p.RowCount, p.ColumnCount, origin, 1, m_Info.ShowGrid, true);
+                    if (m_Info.ShowBorder)
+                    {
+                        using (Pen pen = new Pen(Color.Black, 1 / Zoom))
+                        {
+                            pg.DrawRectangle(pen, 0, 0, all.Width, all.Height);
+                        }
+                    }
                 }
+                g.DrawImage(page, new RectangleF(-hardMargin.X, -hardMargin.Y, PageSize.Width, PageSize.Height));
             }
-            g.Restore(state);
         }
     }
 }

@@ -30,9 +30,9 @@ namespace FarPoint.Win.Spread
         // 区域 cr 在以 (row, column) 为 origin 的块中的像素矩形
         internal static Rectangle RangeRect(SheetView s, CellRange cr, int row, int column, PointF origin, float zoom)
         {
-            float x = origin.X + Offset(s, false, column, cr.Column) * zoom, y = origin.Y + Offset(s, true, row, cr.Row) * zoom;
-            float w = Offset(s, false, cr.Column, cr.Column + cr.ColumnCount) * zoom, h = Offset(s, true, cr.Row, cr.Row + cr.RowCount) * zoom;
-            return Rectangle.FromLTRB(Round(x), Round(y), Round(x + w), Round(y + h));
+            Func<bool, int, int, float> edge = (r, from, i) => (r ? origin.Y : origin.X) + Offset(s, r, from, i) * zoom;
+            return Rectangle.FromLTRB(Round(edge(false, column, cr.Column)), Round(edge(true, row, cr.Row)),
+                Round(edge(false, column, cr.Column + cr.ColumnCount)), Round(edge(true, row, cr.Row + cr.RowCount)));
         }
 
         private static int Round(float v) { return (int)Math.Round(v); }
@@ -47,11 +47,12 @@ namespace FarPoint.Win.Spread
             Rectangle block = RangeRect(sheet, new CellRange(row, column, row2 - row, col2 - column), row, column, origin, zoom);
             List<CellRange> spans = sheet.m_Spans.FindAll(s => s.Intersects(row, column, row2 - row, col2 - column));
             var items = new List<KeyValuePair<CellRange, Rectangle>>();
-            float y = origin.Y;
-            for (int r = row; r < row2; y += sheet.AxisSize(true, r++) * zoom)
+            // 累加未缩放的尺寸再乘 zoom，与 RangeRect 的算法一致，合并区与相邻格的边严格对齐
+            float uy = 0;
+            for (int r = row; r < row2; uy += sheet.AxisSize(true, r++))
             {
-                float x = origin.X;
-                for (int c = column; c < col2; x += sheet.AxisSize(false, c++) * zoom)
+                float ux = 0;
+                for (int c = column; c < col2; ux += sheet.AxisSize(false, c++))
                 {
                     // 合并区只在它落在块内的第一格处画一次
                     CellRange cr = spans.Find(s => s.Contains(r, c));
@@ -60,36 +61,42 @@ namespace FarPoint.Win.Spread
                         continue;
                     }
                     Rectangle rect = cr != null ? RangeRect(sheet, cr, row, column, origin, zoom)
-                        : Rectangle.FromLTRB(Round(x), Round(y), Round(x + sheet.AxisSize(false, c) * zoom), Round(y + sheet.AxisSize(true, r) * zoom));
+                        : Rectangle.FromLTRB(Round(origin.X + ux * zoom), Round(origin.Y + uy * zoom),
+                            Round(origin.X + (ux + sheet.AxisSize(false, c)) * zoom), Round(origin.Y + (uy + sheet.AxisSize(true, r)) * zoom));
                     if (rect.Width > 0 && rect.Height > 0)
                     {
                         items.Add(new KeyValuePair<CellRange, Rectangle>(cr ?? new CellRange(r, c, 1, 1), rect));
                     }
                 }
             }
+            // 裁剪都在调用方已有的裁剪区内再收窄
             GraphicsState state = g.Save();
+            g.IntersectClip(block);
             foreach (var it in items)
             {
-                g.SetClip(block);
+                GraphicsState cell = g.Save();
                 g.IntersectClip(it.Value);
                 PaintCell(g, sheet, it.Key, it.Value, zoom, printing);
+                g.Restore(cell);
             }
-            g.SetClip(block);
             if (showGridLines)
             {
                 PaintGridLines(g, sheet, items, zoom);
             }
-            // 边框可压在块左/上外侧的那条线上
-            g.SetClip(Rectangle.FromLTRB(block.Left - 2, block.Top - 2, block.Right, block.Bottom));
+            g.Restore(state);
+            // 边框与活动单元格框可压在块左/上外侧的那条线上
+            state = g.Save();
+            g.IntersectClip(Rectangle.FromLTRB(block.Left - 2, block.Top - 2, block.Right, block.Bottom));
             foreach (var it in items)
             {
                 PaintBorder(g, sheet.GetStyleInfo(it.Key.Row, it.Key.Column).Border, it.Value, zoom);
             }
-            g.SetClip(block);
+            GraphicsState floating = g.Save();
+            g.IntersectClip(block);
             PaintFloating(g, sheet, row, column, origin, zoom, block);
+            g.Restore(floating);
             if (!printing && sheet.ActiveCell != null)
             {
-                g.SetClip(Rectangle.FromLTRB(block.Left - 2, block.Top - 2, block.Right, block.Bottom));
                 CellRange a = sheet.GetSpan(sheet.ActiveRowIndex, sheet.ActiveColumnIndex) ?? new CellRange(sheet.ActiveRowIndex, sheet.ActiveColumnIndex, 1, 1);
                 Rectangle ar = RangeRect(sheet, a, row, column, origin, zoom);
                 using (Pen pen = new Pen(Color.FromArgb(33, 115, 70), 2))
