@@ -5,6 +5,7 @@ using ZenviLio.Pritatra.Common;
 
 namespace ZenviLio.Pritatra.Tests
 {
+    [Collection("RunFolder")]
     public class MainProTests
     {
         [Fact]

@@ -20,7 +20,7 @@ namespace ZenviLio.Pritatra.Tests
             return port;
         }
 
-        //检查更新：服务器（若给出版本文件内容）在本机回环地址上提供一次版本文件
+        //检查更新：服务器（若给出版本文件内容）在本机回环地址上提供版本文件
         private static CheckUpdateInfo Check(string versionFile, out bool networkState)
         {
             int port = FreePort();
@@ -32,11 +32,22 @@ namespace ZenviLio.Pritatra.Tests
                 server.Start();
                 new Thread(() =>
                 {
-                    HttpListenerContext context = server.GetContext();
-                    byte[] body = Encoding.UTF8.GetBytes(versionFile);
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
+                    try
+                    {
+                        while (true)
+                        {
+                            HttpListenerContext context = server.GetContext();
+                            byte[] body = Encoding.UTF8.GetBytes(versionFile);
+                            context.Response.OutputStream.Write(body, 0, body.Length);
+                            context.Response.Close();
+                        }
+                    }
+                    catch (System.Exception)
+                    {
+                    }
                 }).Start();
+                //先请求一次，免得首次请求的准备时间超过程序的 2 秒超时
+                new WebClient().DownloadString(string.Format("http://127.0.0.1:{0}/", port));
             }
             UpdateSoftware software = new UpdateSoftware(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB));
             software.mainPro = new MainPro();

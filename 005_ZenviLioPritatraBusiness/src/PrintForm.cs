@@ -75,9 +75,13 @@ namespace ZenviLio.Pritatra.Business
         {
             cbbPaperSize.Items.Clear();
 
-            foreach (PaperSize ps in document.PrinterSettings.PaperSizes)
+            // Without an installed printer there are no paper sizes; Mono throws instead of listing none.
+            if (document.PrinterSettings.IsValid)
             {
-                cbbPaperSize.Items.Add(ps.PaperName);
+                foreach (PaperSize ps in document.PrinterSettings.PaperSizes)
+                {
+                    cbbPaperSize.Items.Add(ps.PaperName);
+                }
             }
             if (cbbPaperSize.Items.Count == 0)
             {

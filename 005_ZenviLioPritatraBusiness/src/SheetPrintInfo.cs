@@ -275,6 +275,8 @@ namespace ZenviLio.Pritatra.Business
             // case-sensitive, and the result is null when no size has that name.
             PrintDocument pd = new PrintDocument();
             PaperSize paperSize = null;
+            // Without an installed printer there is no list of sizes to search (Mono throws).
+            if (!pd.PrinterSettings.IsValid) return null;
             foreach (PaperSize paper in pd.PrinterSettings.PaperSizes)
             {
                 if (string.Compare(PaperName, paper.PaperName) == 0)

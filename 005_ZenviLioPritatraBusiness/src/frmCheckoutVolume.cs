@@ -15,7 +15,7 @@ namespace ZenviLio.Pritatra.Business
         public frmCheckoutVolume()
         {
             this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.ClientSize = new Size(300, 160);
+            this.ClientSize = new Size(300, 176);
             string[] captions = { "大开挖基础：", "独立柱基：", "基槽：" };
             string[] units = { "㎡", "个", "m" };
             for (int i = 0; i < captions.Length; i++)
@@ -31,24 +31,32 @@ namespace ZenviLio.Pritatra.Business
             this.CancelButton = this.btnCancel;
             this.FormText = this.Text = "检验批容量";
             this.ShowButtons(false, false, false, true);
+            this.ActiveControl = this.m_Values[0];
         }
 
         public int DuyBase
         {
-            get { return (int)this.m_Values[0].Value; }
+            get { return this.GetValue(0); }
             set { this.m_Values[0].Value = value; }
         }
 
         public int AloneBase
         {
-            get { return (int)this.m_Values[1].Value; }
+            get { return this.GetValue(1); }
             set { this.m_Values[1].Value = value; }
         }
 
         public int BaseSlot
         {
-            get { return (int)this.m_Values[2].Value; }
+            get { return this.GetValue(2); }
             set { this.m_Values[2].Value = value; }
+        }
+
+        // 按框中文字取值：回车确定时刚输入的文字可能还没提交到 Value
+        private int GetValue(int i)
+        {
+            decimal value;
+            return decimal.TryParse(this.m_Values[i].Text, out value) ? (int)value : (int)this.m_Values[i].Value;
         }
     }
 }

@@ -1,5 +1,4 @@
 // 替代品：数据连接查看窗口，列出表页中所有单元格、行、列的绑定标记（Tag）及其位置。
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
@@ -15,7 +14,7 @@ namespace ZenviLio.Pritatra.Business
         {
             this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.ClientSize = new Size(460, 420);
-            ListView list = new ListView { Location = new Point(12, 12), Size = new Size(430, 348), View = View.Details, FullRowSelect = true };
+            ListView list = new ListView { Location = new Point(12, 12), Size = new Size(430, 340), View = View.Details, FullRowSelect = true };
             list.Columns.Add("位置", 100);
             list.Columns.Add("数据连接", 300);
             for (int r = 0; r < sheet.RowCount; r++)

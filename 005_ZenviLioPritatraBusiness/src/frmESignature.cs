@@ -44,7 +44,7 @@ namespace ZenviLio.Pritatra.Business
             btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
             Button btnAdd = new Button { Name = "btnAdd", Location = new Point(330, 280), Size = new Size(80, 23), Text = "添加" };
             btnAdd.Click += new EventHandler(this.btnAdd_Click);
-            Button btnDelete = new Button { Location = new Point(12, 344), Size = new Size(80, 23), Text = "删除" };
+            Button btnDelete = new Button { Location = new Point(12, this.btnOK.Top), Size = new Size(80, 23), Text = "删除" };
             btnDelete.Click += new EventHandler(this.btnDelete_Click);
             this.panelCenter.Controls.AddRange(new Control[] {
                 this.m_lvSignature, this.m_pbImage,

@@ -22,14 +22,14 @@ namespace ZenviLio.Pritatra.Business
             this.m_txtKey = new TextBox { Name = "txtKey", Location = new Point(66, 11), Size = new Size(384, 21) };
             Button btnFind = new Button { Location = new Point(460, 10), Size = new Size(80, 23), Text = "查找" };
             btnFind.Click += new EventHandler(this.btnFind_Click);
-            this.m_lvResult = new ListView { Location = new Point(12, 42), Size = new Size(528, 320), View = View.Details };
+            this.m_lvResult = new ListView { Location = new Point(12, 42), Size = new Size(528, 312), View = View.Details };
             this.m_lvResult.FullRowSelect = true;
             this.m_lvResult.HideSelection = false;
             this.m_lvResult.Columns.Add("编号", 90);
             this.m_lvResult.Columns.Add("名称", 260);
             this.m_lvResult.Columns.Add("上级目录", 170);
             this.m_lvResult.DoubleClick += new EventHandler(this.btnOK_Click);
-            Button btnCreate = new Button { Location = new Point(12, 374), Size = new Size(80, 23), Text = "新建表格", Visible = canCreate };
+            Button btnCreate = new Button { Location = new Point(12, this.btnOK.Top), Size = new Size(80, 23), Text = "新建表格", Visible = canCreate };
             btnCreate.Click += new EventHandler(this.btnCreate_Click);
             this.panelCenter.Controls.AddRange(new Control[] { label, this.m_txtKey, btnFind, this.m_lvResult, btnCreate });
             this.btnOK.Text = "定位";

@@ -20,9 +20,9 @@ namespace ZenviLio.Pritatra.Business
             this.ClientSize = new Size(420, 330);
             Button btnBrowse = new Button { Location = new Point(12, 12), Size = new Size(80, 23), Text = "选择图片..." };
             btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
-            this.m_pbImage = new PictureBox { Location = new Point(12, 44), Size = new Size(390, 200), BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White };
-            this.m_txtText = new TextBox { Location = new Point(84, 256), Size = new Size(318, 21) };
-            this.panelCenter.Controls.AddRange(new Control[] { btnBrowse, this.m_pbImage, new Label { Location = new Point(12, 260), AutoSize = true, Text = "说明文字：" }, this.m_txtText });
+            this.m_pbImage = new PictureBox { Location = new Point(12, 44), Size = new Size(390, 180), BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White };
+            this.m_txtText = new TextBox { Location = new Point(84, 236), Size = new Size(318, 21) };
+            this.panelCenter.Controls.AddRange(new Control[] { btnBrowse, this.m_pbImage, new Label { Location = new Point(12, 240), AutoSize = true, Text = "说明文字：" }, this.m_txtText });
             this.btnCancel.Text = "取消";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.CancelButton = this.btnCancel;

@@ -17,7 +17,7 @@ namespace ZenviLio.Pritatra.Business
         public frmInsertSingleCode()
         {
             this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.ClientSize = new Size(440, 130);
+            this.ClientSize = new Size(440, 144);
             this.m_txtTableNO = new TextBox { Location = new Point(84, 14), Size = new Size(250, 21) };
             this.m_txtPath = new TextBox { Location = new Point(84, 44), Size = new Size(250, 21) };
             Button btnBrowse = new Button { Location = new Point(342, 43), Size = new Size(80, 23), Text = "浏览..." };

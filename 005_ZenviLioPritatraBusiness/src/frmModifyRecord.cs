@@ -16,7 +16,7 @@ namespace ZenviLio.Pritatra.Business
         {
             this.Dict = dict;
             this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.ClientSize = new Size(380, 190);
+            this.ClientSize = new Size(380, 206);
             string[] captions = { "项目类型：", "项目名称：", "最小数量：", "实际数量：" };
             string[] values = { dict.ItemType, dict.ItemName, dict.MinCount, dict.TrueCount };
             for (int i = 0; i < captions.Length; i++)
@@ -31,6 +31,7 @@ namespace ZenviLio.Pritatra.Business
             this.CancelButton = this.btnCancel;
             this.FormText = this.Text = "修改原始记录项";
             this.ShowButtons(false, false, false, true);
+            this.ActiveControl = this.m_Boxes[0];
         }
 
         public DictOriginalRecord2GBTable Dict { get; private set; }

@@ -800,7 +800,7 @@ namespace ZenviLio.Pritatra.Business
 
         private void rbAlignCenter_Click(object sender, EventArgs e)
         {
-            object value = ((RibbonButton)sender).Pressed ? CellHorizontalAlignment.General : CellHorizontalAlignment.Center;
+            object value = ((RibbonButton)sender).Checked ? CellHorizontalAlignment.General : CellHorizontalAlignment.Center;
 
             foreach (CellRange range in this.GetSpreadSelections())
             {

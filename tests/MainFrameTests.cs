@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZenviLio.Pritatra.Business;
+using ZenviLio.Pritatra.Common;
+using ZenviLio.Pritatra.Data;
+
+namespace ZenviLio.Pritatra.Tests
+{
+    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份；运行目录为测试输出目录
+    [Collection("RunFolder")]
+    public class MainFrameTests
+    {
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void OpensProjectByPathListsItAsRecentAndBacksItUpOnClose()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            frmNewEngineer creator = new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB));
+            creator.CreateEngineer("主窗体工程", "MF-1", dir, string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
+            string file = Path.Combine(dir, "主窗体工程.jrzl");
+
+            mainFrame frame = new mainFrame();
+            frame.FilePath = file;
+            frame.Show();
+            PumpUntil(() => Field(frame, "m_frmDataManage") != null && Field(frame, "m_ExcelGrid") != null);
+            frmDataManage form = (frmDataManage)Field(frame, "m_frmDataManage");
+            Assert.Equal("主窗体工程", form.Text);
+
+            LocalLatelyZL lately = new LocalLatelyZL(new SQLite(DataBaseType.LOCDB));
+            Assert.Contains(lately.LoadLately(100), l => l.ZLLocation == file);
+            SpreadDesignerRibbonControl.SpreadRibbon ribbon = (SpreadDesignerRibbonControl.SpreadRibbon)Field(frame, "spreadRibbon1");
+            Assert.Contains(ribbon.ribbon1.OrbDropDown.RecentItems.Cast<RibbonOrbRecentItem>(), i => (string)i.Tag == file);
+
+            string backup = Function.GetRunPath("工程管理\\BAK\\");
+            int before = Directory.GetFiles(backup, "主窗体工程*.bak").Length;
+            form.IsCodeClsoe = true;
+            form.Close();
+            PumpUntil(() => Directory.GetFiles(backup, "主窗体工程*.bak").Length > before);
+            Assert.Equal(before + 1, Directory.GetFiles(backup, "主窗体工程*.bak").Length);
+            frame.Dispose();
+        }
+    }
+}
