@@ -19,8 +19,10 @@ namespace ZenviLio.Pritatra
             this.FormText = "关于 " + mainPro.SoftwareName;
             this.ShowButtons(false, false, false, true);
             this.ShowButtonCancel = false;
+            this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             m_Label = new Label();
-            m_Label.Dock = DockStyle.Fill;
+            m_Label.Dock = DockStyle.Top;
+            m_Label.Height = 150;
             m_Label.Padding = new Padding(12);
             this.panelCenter.Controls.Add(m_Label);
             this.btnOK.Click += (s, e) => this.Close();
