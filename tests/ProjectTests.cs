@@ -25,8 +25,7 @@ namespace ZenviLio.Pritatra.Tests
             string local = Path.Combine(dir, "localdb.jrzl");
             if (!File.Exists(local)) File.Copy(Function.GetRunPath("工程管理\\localdb.jrzl"), local);
             frmNewEngineer form = new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.Datafile, local));
-            ComboBox library = (ComboBox)typeof(frmNewEngineer).GetField("m_cbbLibrary", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            form.CreateEngineer(name, no, dir, "123", (ComboxItem)library.SelectedItem);
+            form.CreateEngineer(name, no, dir, "123", new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
             return form;
         }
 

@@ -125,6 +125,9 @@ INSERT INTO LocalCommonInfo VALUES ('d8850001-7701-4016-b05c-516dc7cd5b55', '-1'
 砌筑工
 抹灰工
 电工', 'c0400');
+INSERT INTO LocalCommonInfo VALUES ('5f0c1c4e-2b7a-4d55-9a51-0d7c3f1e8a26', '-1', '检查人员', '质量检查员
+施工员
+专业监理工程师', 'c0500');
 
 -- 系统信息（验收结论等用语）。单元格标记 "4,<NodeCode>"；分组节点没有编码和内容。
 -- 编码与 Update006 的规则一致（按 NodeText 或 NodeID），最后是 Update006 插入的“评定结果设置”

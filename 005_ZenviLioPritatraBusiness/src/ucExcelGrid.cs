@@ -1078,10 +1078,9 @@ namespace ZenviLio.Pritatra.Business
                         this.SpreadGrid.ActiveSheetIndex = 0;
                         this.SpreadGrid.Save(tempStream, false);
                         tempStream.Position = 0;
-                        // Checkout bytes are stored uncompressed here, but the UserTableInfo
-                        // branch below compresses them. Keep each branch matched to what its
-                        // reader expects.
-                        checkout.TempletTableObject = Function.Stream2ByteArray(tempStream);
+                        // Checkout bytes are stored compressed, like the UserTableInfo branch
+                        // below, because the Checkout reader decompresses them.
+                        checkout.TempletTableObject = Function.Compress(Function.Stream2ByteArray(tempStream));
                         checkout.TempletTableObjectFileType = TableObjectFileType.Spread;
                         if (checkout.UpdateTableObject())
                         {

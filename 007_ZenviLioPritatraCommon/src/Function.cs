@@ -450,13 +450,13 @@ namespace ZenviLio.Pritatra.Common
         #region 树节点
 
         /// <summary>
-        /// 复制节点本身（不含子节点）
+        /// 复制节点本身（不含子节点），副本的 Tag 指向原节点
         /// </summary>
         public static TreeNode CopyNode(TreeNode node)
         {
             TreeNode copy = new TreeNode(node.Text);
             copy.Name = node.Name;
-            copy.Tag = node.Tag;
+            copy.Tag = node;
             copy.ImageIndex = node.ImageIndex;
             copy.SelectedImageIndex = node.SelectedImageIndex;
             return copy;

@@ -25,32 +25,41 @@ namespace ZenviLio.Pritatra.Common
 
         private void SetupFont()
         {
-            string sPath = Environment.GetEnvironmentVariable("windir") + "\\fonts";
-            string sFontFileName = "simfang.ttf";
-            string sFontName = "simfang";
-            string sFontPath = sPath + "\\" + sFontFileName;
-            int i;
-
-            if (!System.IO.File.Exists(sFontPath))
+            // The fonts are installed into the Windows font folder; where there is none, such as
+            // under Mono on Linux, the copy fails and the error is only logged.
+            try
             {
-                System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\Fonts\\" + sFontFileName, sFontPath);
+                string sPath = Environment.GetEnvironmentVariable("windir") + "\\fonts";
+                string sFontFileName = "simfang.ttf";
+                string sFontName = "simfang";
+                string sFontPath = sPath + "\\" + sFontFileName;
+                int i;
 
-                i = AddFontResource(sFontPath);
-                i = SendMessage(65535, 29, 0, 0);
-                i = WriteProfileString("fonts", sFontName + "(TrueType)", sFontFileName);
+                if (!System.IO.File.Exists(sFontPath))
+                {
+                    System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\Fonts\\" + sFontFileName, sFontPath);
+
+                    i = AddFontResource(sFontPath);
+                    i = SendMessage(65535, 29, 0, 0);
+                    i = WriteProfileString("fonts", sFontName + "(TrueType)", sFontFileName);
+                }
+
+                sFontFileName = "simka.ttf";
+                sFontName = "simka";
+                sFontPath = sPath + "\\" + sFontFileName;
+
+                if (!System.IO.File.Exists(sFontPath))
+                {
+                    System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\Fonts\\" + sFontFileName, sFontPath);
+
+                    i = AddFontResource(sFontPath);
+                    i = SendMessage(65535, 29, 0, 0);
+                    i = WriteProfileString("fonts", sFontName + "(TrueType)", sFontFileName);
+                }
             }
-
-            sFontFileName = "simka.ttf";
-            sFontName = "simka";
-            sFontPath = sPath + "\\" + sFontFileName;
-
-            if (!System.IO.File.Exists(sFontPath))
+            catch (Exception ex)
             {
-                System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\Fonts\\" + sFontFileName, sFontPath);
-
-                i = AddFontResource(sFontPath);
-                i = SendMessage(65535, 29, 0, 0);
-                i = WriteProfileString("fonts", sFontName + "(TrueType)", sFontFileName);
+                Log.GetInstance().Error(ex);
             }
         }
 
