@@ -2,8 +2,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
+using FarPoint.Win.Spread.Model;
 using Xunit;
 
 namespace ZenviLio.Pritatra.Tests
@@ -174,7 +176,7 @@ namespace ZenviLio.Pritatra.Tests
             TestSpread sp = NewSpread();
             sp.MouseAt(40 + 2 * 60 + 30, 10);
             var sel = sp.Sheet.GetSelections().Single();
-            Assert.Equal(new[] { 0, 2, sp.Sheet.RowCount, 1 }, new[] { sel.Row, sel.Column, sel.RowCount, sel.ColumnCount });
+            Assert.Equal(new[] { -1, 2, -1, 1 }, new[] { sel.Row, sel.Column, sel.RowCount, sel.ColumnCount });
             Assert.True(sp.Clicks[0].ColumnHeader);
             Assert.Equal(2, sp.Clicks[0].Column);
         }
@@ -195,6 +197,78 @@ namespace ZenviLio.Pritatra.Tests
             sp.Move(160, 10);
             sp.Up(160, 10);
             Assert.Equal(90, sp.Sheet.Columns[0].Width);
+        }
+
+        [Fact]
+        public void DraggingRowHeadersSelectsWholeRowsWithColumnMinusOne()
+        {
+            TestSpread sp = NewSpread();
+            sp.Down(20, 20 + 3 * 20 + 10);
+            sp.Move(20, 20 + 1 * 20 + 10);
+            sp.Up(20, 20 + 1 * 20 + 10);
+            var sel = sp.Sheet.GetSelections().Single();
+            Assert.Equal(new[] { 1, -1, 3, -1 }, new[] { sel.Row, sel.Column, sel.RowCount, sel.ColumnCount });
+        }
+
+        [Fact]
+        public void MinusOneRangesCoverAllRowsOrColumns()
+        {
+            TestSpread sp = NewSpread();
+            SheetView s = sp.Sheet;
+            s.Cells[0, 1].Value = "a";
+            s.Cells[499, 1].Value = "b";
+            s.Cells[5, 2].Value = "c";
+            s.ClearRange(-1, 1, -1, 1, true);
+            Assert.Equal(new object[] { null, null, "c" }, new[] { s.Cells[0, 1].Value, s.Cells[499, 1].Value, s.Cells[5, 2].Value });
+            s.Cells[3, -1, 3, -1].Value = "行";
+            Assert.Equal("行", s.Cells[3, 25].Value);
+            s.SetOutlineBorder(new CellRange(2, -1, 1, -1), new ComplexBorder(new ComplexBorderSide(Color.Black)));
+            Assert.NotNull(s.Cells[2, 25].Border.Right);
+            s.AddSpanCell(4, -1, 2, -1);
+            Assert.Equal(26, s.Cells[4, 0].ColumnSpan);
+        }
+
+        [Fact]
+        public void TypedEditIsUndoneAndRedone()
+        {
+            TestSpread sp = NewSpread();
+            sp.Sheet.Cells[1, 1].Value = "旧";
+            sp.Click(1, 1);
+            sp.Type('新');
+            sp.HandleKey(Keys.Enter);
+            sp.UndoManager.Undo();
+            Assert.Equal("旧", sp.Sheet.Cells[1, 1].Value);
+            sp.UndoManager.Redo();
+            Assert.Equal("新", sp.Sheet.Cells[1, 1].Value);
+        }
+
+        [Fact]
+        public void ValueSetByCodeShowsInOpenEditorAndSurvivesCommit()
+        {
+            TestSpread sp = NewSpread();
+            sp.Click(1, 1);
+            sp.MouseAt(40 + 60 + 30, 20 + 20 + 10, 2);
+            sp.Editor.Text = "键入";
+            bool b = sp.EditMode;
+            sp.EditMode = true;
+            sp.Sheet.ActiveCell.Value = "选取";
+            sp.EditMode = b;
+            Assert.Equal("选取", sp.Editor.Text);
+            sp.HandleKey(Keys.Enter);
+            Assert.Equal("选取", sp.Sheet.Cells[1, 1].Value);
+        }
+
+        [Fact]
+        public void HeaderAndGridLineTogglesRepaint()
+        {
+            TestSpread sp = NewSpread();
+            sp.CreateControl();
+            int n = 0;
+            sp.Invalidated += (s, e) => n++;
+            sp.Sheet.RowHeaderVisible = false;
+            sp.Sheet.ColumnHeader.Visible = false;
+            sp.Sheet.HorizontalGridLine = new GridLine(GridLineType.None);
+            Assert.Equal(3, n);
         }
     }
 }

@@ -37,15 +37,17 @@ namespace ZenviLio.Pritatra.Tests
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             frmNewEngineer creator = new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB));
-            creator.CreateEngineer("主窗体工程", "MF-1", dir, string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
-            string file = Path.Combine(dir, "主窗体工程.jrzl");
+            //每次用新的工程名，输出目录中以前留下的备份不影响计数
+            string name = "主窗体工程" + Path.GetFileNameWithoutExtension(dir);
+            creator.CreateEngineer(name, "MF-1", dir, string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
+            string file = Path.Combine(dir, name + ".jrzl");
 
             mainFrame frame = new mainFrame();
             frame.FilePath = file;
             frame.Show();
             PumpUntil(() => Field(frame, "m_frmDataManage") != null && Field(frame, "m_ExcelGrid") != null);
             frmDataManage form = (frmDataManage)Field(frame, "m_frmDataManage");
-            Assert.Equal("主窗体工程", form.Text);
+            Assert.Equal(name, form.Text);
 
             LocalLatelyZL lately = new LocalLatelyZL(new SQLite(DataBaseType.LOCDB));
             Assert.Contains(lately.LoadLately(100), l => l.ZLLocation == file);
@@ -53,11 +55,11 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Contains(ribbon.ribbon1.OrbDropDown.RecentItems.Cast<RibbonOrbRecentItem>(), i => (string)i.Tag == file);
 
             string backup = Function.GetRunPath("工程管理\\BAK\\");
-            int before = Directory.GetFiles(backup, "主窗体工程*.bak").Length;
+            int before = Directory.GetFiles(backup, name + "*.bak").Length;
             form.IsCodeClsoe = true;
             form.Close();
-            PumpUntil(() => Directory.GetFiles(backup, "主窗体工程*.bak").Length > before);
-            Assert.Equal(before + 1, Directory.GetFiles(backup, "主窗体工程*.bak").Length);
+            PumpUntil(() => Directory.GetFiles(backup, name + "*.bak").Length > before);
+            Assert.Equal(before + 1, Directory.GetFiles(backup, name + "*.bak").Length);
             frame.Dispose();
         }
     }

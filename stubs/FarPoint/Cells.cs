@@ -25,14 +25,21 @@ namespace FarPoint.Win.Spread.Model
         public int RowCount { get; }
         public int ColumnCount { get; }
 
+        // Row 为 -1 表示整列选区（所有行），Column 为 -1 表示整行选区（所有列）
         internal bool Contains(int r, int c)
         {
-            return r >= Row && r < Row + RowCount && c >= Column && c < Column + ColumnCount;
+            return Intersects(r, c, 1, 1);
         }
 
         internal bool Intersects(int r, int c, int rc, int cc)
         {
-            return r < Row + RowCount && Row < r + rc && c < Column + ColumnCount && Column < c + cc;
+            return (Row < 0 || (r < Row + RowCount && Row < r + rc)) && (Column < 0 || (c < Column + ColumnCount && Column < c + cc));
+        }
+
+        // 换成具体区域：-1 的一边取表的全部行/列
+        internal CellRange Resolve(SheetView s)
+        {
+            return new CellRange(Math.Max(Row, 0), Math.Max(Column, 0), Row < 0 ? s.RowCount : RowCount, Column < 0 ? s.ColumnCount : ColumnCount);
         }
     }
 
@@ -70,13 +77,14 @@ namespace FarPoint.Win.Spread
         private readonly SheetView m_Sheet;
         internal readonly int m_Row, m_Column, m_Row2, m_Column2;
 
+        // 行或列为 -1（由整行/整列选区算出）时取表的全部行/列
         internal Cell(SheetView sheet, int row, int column, int row2, int column2)
         {
             m_Sheet = sheet;
-            m_Row = row;
-            m_Column = column;
-            m_Row2 = row2;
-            m_Column2 = column2;
+            m_Row = Math.Max(row, 0);
+            m_Column = Math.Max(column, 0);
+            m_Row2 = row < 0 ? sheet.RowCount - 1 : row2;
+            m_Column2 = column < 0 ? sheet.ColumnCount - 1 : column2;
         }
 
         public Row Row { get { return m_Sheet.Rows[m_Row]; } }
@@ -373,7 +381,9 @@ namespace FarPoint.Win.Spread
             m_Model = model;
         }
 
-        public bool Visible { get; set; } = true;
+        private bool m_Visible = true;
+
+        public bool Visible { get { return m_Visible; } set { m_Visible = value; m_Model.Changed(); } }
         public Cells Cells { get { return m_Model.Cells; } }
         public Rows Rows { get { return m_Model.Rows; } }
         public Columns Columns { get { return m_Model.Columns; } }

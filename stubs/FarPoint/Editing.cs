@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
+using FarPoint.Win.Spread.UndoRedo;
 
 namespace FarPoint.Win.Spread
 {
@@ -117,11 +118,59 @@ namespace FarPoint.Win.Spread
             }
             if (commit && text != m_EditStart)
             {
-                m_EditSheet.Cells[m_EditRow, m_EditColumn].Text = text;
+                UndoManager.PerformUndoAction(new EditUndoAction(m_EditSheet.Cells[m_EditRow, m_EditColumn], text));
                 RaiseChange(new ChangeEventArgs(new SpreadView(this), m_EditRow, m_EditColumn));
             }
             RaiseEditModeOff();
             Invalidate();
+        }
+
+        // 代码改了编辑中单元格的值：编辑框改显示新值，并以它为编辑的起点（之后提交不会写回旧文本）
+        internal void CellValueSet(SheetView s, int r, int c)
+        {
+            if (m_Editor != null && s == m_EditSheet && r == m_EditRow && c == m_EditColumn)
+            {
+                m_Editor.Text = m_EditStart = s.GetText(r, c);
+            }
+        }
+
+        // 用户键入的编辑：执行/重做时写入新文本，撤销时恢复原来的值和公式
+        private class EditUndoAction : UndoAction
+        {
+            private readonly Cell m_Cell;
+            private readonly string m_Text;
+            private object m_OldValue;
+            private string m_OldFormula;
+
+            public EditUndoAction(Cell cell, string text)
+            {
+                m_Cell = cell;
+                m_Text = text;
+            }
+
+            public override bool PerformUndoAction(object sender)
+            {
+                SaveUndoState();
+                m_Cell.Text = m_Text;
+                return true;
+            }
+
+            protected override bool SaveUndoState()
+            {
+                m_OldValue = m_Cell.Value;
+                m_OldFormula = m_Cell.Formula;
+                return true;
+            }
+
+            public override bool Undo(object sender)
+            {
+                m_Cell.Value = m_OldValue;
+                if (m_OldFormula.Length > 0)
+                {
+                    m_Cell.Formula = m_OldFormula;
+                }
+                return true;
+            }
         }
 
         protected override void OnLeave(EventArgs e)

@@ -267,6 +267,8 @@ namespace FarPoint.Win.Spread
         internal List<CellRange> m_Spans, m_Selections;
         internal Dictionary<string, FunctionInfo> m_Functions = new Dictionary<string, FunctionInfo>();
         private readonly bool m_IsHeader;
+        private SheetView m_Owner;
+        private GridLine m_HGrid, m_VGrid;
         private int m_RowCount, m_ColumnCount, m_ActiveRow, m_ActiveColumn;
         // 滚动位置：视口左上角的行、列（第二部分滚动时修改，HitTest 使用）
         internal int TopRow, LeftColumn;
@@ -289,10 +291,11 @@ namespace FarPoint.Win.Spread
             Reset();
         }
 
-        // 行头/列头的内部模型（没有自己的行头列头）
-        internal static SheetView CreateHeader(int rows, int columns)
+        // 行头/列头的内部模型（没有自己的行头列头），有变化时重绘 owner 所在的控件
+        internal static SheetView CreateHeader(SheetView owner, int rows, int columns)
         {
             SheetView s = new SheetView(true);
+            s.m_Owner = owner;
             s.m_RowCount = rows;
             s.m_ColumnCount = columns;
             return s;
@@ -314,8 +317,8 @@ namespace FarPoint.Win.Spread
         public StyleInfo SheetCornerStyle { get; private set; }
         public ReferenceStyle ReferenceStyle { get; set; }
         public PrintInfo PrintInfo { get; set; }
-        public GridLine HorizontalGridLine { get; set; }
-        public GridLine VerticalGridLine { get; set; }
+        public GridLine HorizontalGridLine { get { return m_HGrid; } set { m_HGrid = value; Changed(); } }
+        public GridLine VerticalGridLine { get { return m_VGrid; } set { m_VGrid = value; Changed(); } }
         public OperationMode OperationMode { get; set; }
         public bool Protect { get; set; }
         public Color LockBackColor { get; set; }
@@ -360,8 +363,8 @@ namespace FarPoint.Win.Spread
             FilterBar = new FilterBar();
             if (!m_IsHeader)
             {
-                RowHeader = new RowHeader(CreateHeader(0, 1));
-                ColumnHeader = new ColumnHeader(CreateHeader(1, 0));
+                RowHeader = new RowHeader(CreateHeader(this, 0, 1));
+                ColumnHeader = new ColumnHeader(CreateHeader(this, 1, 0));
                 RowHeader.m_Model.Columns.Default.Width = 40;
             }
             ReferenceStyle = ReferenceStyle.A1;
@@ -411,7 +414,7 @@ namespace FarPoint.Win.Spread
         // 有变化时重绘所属控件
         internal void Changed()
         {
-            FpSpread?.Invalidate();
+            (m_Owner ?? this).FpSpread?.Invalidate();
         }
 
         internal void NotifySelection()
@@ -604,6 +607,7 @@ namespace FarPoint.Win.Spread
             CellData d = Data(row, column, true);
             d.Value = value;
             d.Formula = null;
+            FpSpread?.CellValueSet(this, row, column);
             Changed();
         }
 
@@ -612,23 +616,24 @@ namespace FarPoint.Win.Spread
             SetTextCore(row, column, text);
         }
 
-        // 清除区域；dataOnly 时只清值和公式，否则连样式、标记一起清
+        // 清除区域（row/column 为 -1 时为整列/整行）；dataOnly 时只清值和公式，否则连样式、标记一起清
         public void ClearRange(int row, int column, int rowCount, int columnCount, bool dataOnly)
         {
-            for (int r = row; r < row + rowCount; r++)
+            CellRange cr = new CellRange(row, column, rowCount, columnCount);
+            foreach (long k in new List<long>(m_Cells.Keys))
             {
-                for (int c = column; c < column + columnCount; c++)
+                if (!cr.Contains(KeyRow(k), KeyCol(k)))
                 {
-                    CellData d = Data(r, c, false);
-                    if (d != null && dataOnly)
-                    {
-                        d.Value = null;
-                        d.Formula = null;
-                    }
-                    else if (d != null)
-                    {
-                        m_Cells.Remove(Key(r, c));
-                    }
+                    continue;
+                }
+                if (dataOnly)
+                {
+                    m_Cells[k].Value = null;
+                    m_Cells[k].Formula = null;
+                }
+                else
+                {
+                    m_Cells.Remove(k);
                 }
             }
             Changed();
@@ -696,12 +701,14 @@ namespace FarPoint.Win.Spread
         #endregion
 
         #region 合并
+        // row/column 为 -1（整列/整行选区）时合并到表的全部行/列
         public void AddSpanCell(int row, int column, int rowCount, int columnCount)
         {
-            m_Spans.RemoveAll(s => s.Intersects(row, column, rowCount, columnCount));
-            if (rowCount > 1 || columnCount > 1)
+            CellRange cr = new CellRange(row, column, rowCount, columnCount).Resolve(this);
+            m_Spans.RemoveAll(s => s.Intersects(cr.Row, cr.Column, cr.RowCount, cr.ColumnCount));
+            if (cr.RowCount > 1 || cr.ColumnCount > 1)
             {
-                m_Spans.Add(new CellRange(row, column, rowCount, columnCount));
+                m_Spans.Add(cr);
             }
             Changed();
         }
@@ -720,9 +727,10 @@ namespace FarPoint.Win.Spread
         #endregion
 
         #region 边框
-        // 给区域外框设边框，各边为 null 时保留原边
+        // 给区域外框设边框，各边为 null 时保留原边；整行/整列选区取到表的全部行/列
         public void SetOutlineBorder(CellRange range, ComplexBorder border)
         {
+            range = range.Resolve(this);
             for (int r = range.Row; r < range.Row + range.RowCount; r++)
             {
                 for (int c = range.Column; c < range.Column + range.ColumnCount; c++)
@@ -740,6 +748,7 @@ namespace FarPoint.Win.Spread
         // 给区域内部的分隔线设边框：竖线取 Right（或 Left），横线取 Bottom（或 Top）
         public void SetInsideBorder(CellRange range, ComplexBorder border)
         {
+            range = range.Resolve(this);
             ComplexBorderSide v = border.Right ?? border.Left, h = border.Bottom ?? border.Top;
             for (int r = range.Row; r < range.Row + range.RowCount; r++)
             {

@@ -14,7 +14,7 @@ namespace FarPoint.Win.Spread
 {
     public partial class FpSpread
     {
-        private enum Drag { None, Select, Column, Row }
+        private enum Drag { None, Select, Column, Row, SelectColumns, SelectRows }
 
         private readonly HScrollBar m_HBar = new HScrollBar { Visible = false };
         private readonly VScrollBar m_VBar = new VScrollBar { Visible = false };
@@ -237,6 +237,14 @@ namespace FarPoint.Win.Spread
             int r1 = Math.Max(a.Row + a.RowCount, b.Row + b.RowCount), c1 = Math.Max(a.Column + a.ColumnCount, b.Column + b.ColumnCount);
             return new CellRange(r0, c0, r1 - r0, c1 - c0);
         }
+
+        // 活动行/列到第 i 行/列的整行选区（Column、ColumnCount 为 -1）或整列选区（Row、RowCount 为 -1）
+        private CellRange HeaderRange(bool row, int i)
+        {
+            SheetView s = ActiveSheet;
+            int from = row ? s.ActiveRowIndex : s.ActiveColumnIndex, lo = Math.Min(from, i), n = Math.Abs(i - from) + 1;
+            return row ? new CellRange(lo, -1, n, -1) : new CellRange(-1, lo, -1, n);
+        }
         #endregion
 
         #region 鼠标
@@ -316,14 +324,13 @@ namespace FarPoint.Win.Spread
             bool shift = (ModifierKeys & Keys.Shift) != 0;
             if (colHeader || rowHeader)
             {
-                int from = shift ? (colHeader ? s.ActiveColumnIndex : s.ActiveRowIndex) : (colHeader ? c : r), to = colHeader ? c : r;
                 if (!shift)
                 {
                     s.ActiveRowIndex = colHeader ? s.TopRow : r;
                     s.ActiveColumnIndex = colHeader ? c : s.LeftColumn;
                 }
-                int lo = Math.Min(from, to), n = Math.Abs(to - from) + 1;
-                Select(colHeader ? new CellRange(0, lo, s.RowCount, n) : new CellRange(lo, 0, n, s.ColumnCount));
+                m_Drag = e.Button != MouseButtons.Left ? Drag.None : colHeader ? Drag.SelectColumns : Drag.SelectRows;
+                Select(HeaderRange(rowHeader, rowHeader ? r : c));
                 return;
             }
             if (shift && e.Button == MouseButtons.Left)
@@ -364,11 +371,13 @@ namespace FarPoint.Win.Spread
                     s.Columns[m_DragIndex].Width = size;
                 }
             }
-            else if (m_Drag == Drag.Select)
+            else if (m_Drag != Drag.None)
             {
                 int r = s.RowAt(Math.Max(0, Math.Min(e.Y, m_View.Bottom - 1) - m_View.Top));
                 int c = s.ColumnAt(Math.Max(0, Math.Min(e.X, m_View.Right - 1) - m_View.Left));
-                CellRange cur = s.SelectionCount == 1 ? s.GetSelection(0) : null, ext = r < 0 || c < 0 ? null : Extent(r, c);
+                CellRange cur = s.SelectionCount == 1 ? s.GetSelection(0) : null;
+                CellRange ext = m_Drag == Drag.SelectRows ? (r < 0 ? null : HeaderRange(true, r))
+                    : m_Drag == Drag.SelectColumns ? (c < 0 ? null : HeaderRange(false, c)) : r < 0 || c < 0 ? null : Extent(r, c);
                 if (ext != null && (cur == null || cur.Row != ext.Row || cur.Column != ext.Column || cur.RowCount != ext.RowCount || cur.ColumnCount != ext.ColumnCount))
                 {
                     Select(ext);
