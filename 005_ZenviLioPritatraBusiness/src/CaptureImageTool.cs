@@ -1,4 +1,4 @@
-// 替代品：截图工具，全屏显示当前屏幕画面，用户拖出一个矩形，松开鼠标（或回车）即截取该部分，Esc 取消。
+// 截图工具，全屏显示当前屏幕画面，用户拖出一个矩形，松开鼠标（或回车）即截取该部分，Esc 取消。
 using System;
 using System.Drawing;
 using System.Windows.Forms;

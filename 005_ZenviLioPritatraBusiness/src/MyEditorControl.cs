@@ -1,4 +1,4 @@
-// 替代品：MyCellType 的编辑控件，一个无边框文本框，表格控件把它放在单元格上编辑文本。
+// MyCellType 的编辑控件，一个无边框文本框，表格控件把它放在单元格上编辑文本。
 using System.Windows.Forms;
 
 namespace ZenviLio.Pritatra.Business

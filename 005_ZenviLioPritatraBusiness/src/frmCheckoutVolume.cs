@@ -1,4 +1,4 @@
-// 替代品：检验批容量窗口，分别输入大开挖基础、独立柱基和基槽三部分的数量。
+// 检验批容量窗口，分别输入大开挖基础、独立柱基和基槽三部分的数量。
 using System;
 using System.Drawing;
 using System.Windows.Forms;

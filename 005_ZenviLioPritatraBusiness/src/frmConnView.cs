@@ -1,4 +1,4 @@
-// 替代品：数据连接查看窗口，列出表页中所有单元格、行、列的绑定标记（Tag）及其位置。
+// 数据连接查看窗口，列出表页中所有单元格、行、列的绑定标记（Tag）及其位置。
 using System.Drawing;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;

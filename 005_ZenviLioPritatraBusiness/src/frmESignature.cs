@@ -1,4 +1,4 @@
-// 替代品：电子签名窗口，列出、添加、删除工程文件 ESignature 表中的签名图片；选择模式下返回选中的签名图片。
+// 电子签名窗口，列出、添加、删除工程文件 ESignature 表中的签名图片；选择模式下返回选中的签名图片。
 using System;
 using System.Data;
 using System.Drawing;

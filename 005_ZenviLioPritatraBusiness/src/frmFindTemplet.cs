@@ -1,4 +1,4 @@
-// 替代品：查找模板窗口，按关键字在目录节点的名称和表格编号中查找，可定位或按模板新建表格。
+// 查找模板窗口，按关键字在目录节点的名称和表格编号中查找，可定位或按模板新建表格。
 using System;
 using System.Collections.Generic;
 using System.Drawing;

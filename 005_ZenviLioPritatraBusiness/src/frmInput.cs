@@ -1,4 +1,4 @@
-// 替代品：单行文本输入窗口（重命名、新建文件夹、保存为范例、编辑节点、输入密码）。
+// 单行文本输入窗口（重命名、新建文件夹、保存为范例、编辑节点、输入密码）。
 using System;
 using System.Drawing;
 using System.Windows.Forms;

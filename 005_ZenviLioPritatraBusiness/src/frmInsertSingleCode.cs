@@ -1,4 +1,4 @@
-// 替代品：插入条形码窗口，确认表格编号并选择条形码图片（文件名为“表格编号.jpg/.jpeg”）所在的文件夹。
+// 插入条形码窗口，确认表格编号并选择条形码图片（文件名为“表格编号.jpg/.jpeg”）所在的文件夹。
 using System;
 using System.Drawing;
 using System.IO;

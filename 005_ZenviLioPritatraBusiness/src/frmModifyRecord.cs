@@ -1,4 +1,4 @@
-// 替代品：修改原始记录项窗口，编辑一条原始记录与国标表对应项的类型、名称、最小数量和实际数量。
+// 修改原始记录项窗口，编辑一条原始记录与国标表对应项的类型、名称、最小数量和实际数量。
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// 替代品：新建表格窗口，按模板一次新建一张或多张表格（每行一个表格名称）。
+// 新建表格窗口，按模板一次新建一张或多张表格（每行一个表格名称）。
 using System;
 using System.Collections.Generic;
 using System.Drawing;

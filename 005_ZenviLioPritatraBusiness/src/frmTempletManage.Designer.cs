@@ -1,4 +1,4 @@
-// 替代品：模板管理窗口缺失的设计器部分。
+// 模板管理窗口缺失的设计器部分。
 // 按 frmTempletManage.cs 声明的字段建出全部控件并挂接 .2–.7 中的事件处理方法；信息类按钮的文字取自随附数据（工程信息 ClassName2、系统/通用信息 NodeText）。
 using System;
 using System.Drawing;
