@@ -79,6 +79,29 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Equal("已填内容", opened.Sheets[0].Cells[2, 1].Text);
         }
 
+        [Fact]
+        public void ImportedTemplateIsSavedWithItsPrintInfo()
+        {
+            SQLite library = CopyOf("Library.jrzl");
+            TempletTable table = new TempletTable(library);
+            table.LibraryID = "15";
+            table.TempletTableID = library.GetMaxID("TempletTableID", "TempletTable").ToString();
+            table.ParentTempletTableID = "2";
+            table.TempletTableName = "导入的模板";
+            table.TempletTableNO = string.Empty;
+            table.ImageIndex = 2;
+            table.CheckoutBindTableID = string.Empty;
+            table.TableObjectFileType = TableObjectFileType.xml;
+            table.SheetPrintInfo.PaperType = PaperSizeType.A4;
+            table.SheetPrintInfo.PrintLeft = 20;
+            Assert.True(table.Save());
+
+            TempletTable reloaded = new TempletTable(library, table.TempletTableID);
+            Assert.Equal("导入的模板", reloaded.TempletTableName);
+            Assert.Equal(PaperSizeType.A4, reloaded.SheetPrintInfo.PaperType);
+            Assert.Equal(20, reloaded.SheetPrintInfo.PrintLeft);
+        }
+
         //专用表格：起止行与各列由模板中的 "8,表号,名称" 标记给出
         private static FpSpread CalculationSheet(string tableNO, int gradeColumn, int valueColumn, int resultColumn)
         {

@@ -45,6 +45,7 @@ namespace ZenviLio.Pritatra.Business
         public TempletTable(IDataBase IDBLibfile)
         {
             m_IDBLibrfile = IDBLibfile;
+            SheetPrintInfo = new SheetPrintInfo(IDBLibfile);
         }
 
         /// <summary>
@@ -418,6 +419,8 @@ namespace ZenviLio.Pritatra.Business
 
             string sql = string.Format(sbsql.ToString(), sbcoltext.ToString(), sbparatext.ToString());
             int result = m_IDBLibrfile.ExecuteSql(sql, paras.ToArray());
+            this.SheetPrintInfo.LibraryID = LibraryID;
+            this.SheetPrintInfo.TempletTableID = TempletTableID;
             this.SheetPrintInfo.Save();
             return result > 0;
         }
