@@ -43,12 +43,25 @@ namespace ZenviLio.Pritatra.Tests
             string stored = local.GetSingle("select EngineerPW from LocalEngineer where EngineerName='示例工程'").ToString();
             Assert.Equal("pw", Function.Decrypt(stored, Function.PasswordKey));
 
+            // 注销时只记录登录时间：新插入的行权限为 None，自动登录时能读回
             LocalUserInfo user = new LocalUserInfo(local);
-            Assert.True(user.UpdateLoginTime());
-            Assert.True(user.UpdateUserRight(UserRightType.Admin));
             frmWebLogin login = new frmWebLogin(local, new MainPro());
+            Assert.True(user.UpdateLoginTime());
+            Assert.True(login.IsAutoLogin());
+            Assert.Equal(UserRightType.None, login.UserRight);
+            Assert.True(user.UpdateUserRight(UserRightType.Admin));
             Assert.True(login.IsAutoLogin());
             Assert.Equal(UserRightType.Admin, login.UserRight);
+        }
+
+        [Fact]
+        public void RecentListReturnsNoMoreThanItsCount()
+        {
+            SQLite local = CopyOf("localdb.jrzl");
+            Assert.True(new LocalLatelyZL(local) { ZLLocation = "甲.jrzl" }.Save());
+            Assert.True(new LocalLatelyZL(local) { ZLLocation = "乙.jrzl" }.Save());
+            Assert.Single(new LocalLatelyZL(local).LoadLately(1));
+            Assert.Equal(2, new LocalLatelyZL(local).LoadLately(5).Count);
         }
 
         [Fact]

@@ -179,6 +179,24 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Equal("GD-C5-7211001", Function.GetCellTextByPrevCellText(record, "检验批编号"));
         }
 
+        [Fact]
+        public void CheckoutTableCanBeAddedTwiceFromOneTemplet()
+        {
+            // 报验表：编辑器每次都取树节点上同一个 TempletTable 的 Stream
+            SQLite project = CopyOfNewProject();
+            string local = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jrzl");
+            File.Copy(Function.GetRunPath("工程管理\\localdb.jrzl"), local);
+            ucExcelGrid grid = new ucExcelGrid(new EngineerInfo(project), Library, new SQLite(DataBaseType.Datafile, local), project);
+            TempletTable report = Templet("GD-C5-901");
+            for (int i = 0; i < 2; i++)
+            {
+                grid.OpenNewSheet();
+                grid.OpenCheckoutTable(report.Stream, "7211 模板安装检验批质量验收记录", "第1张", "001", new EngineerInfo(project));
+                Assert.Equal(new[] { "第1页", "报验表" }, grid.fpSpread.Sheets.Cast<SheetView>().Select(s => s.SheetName).ToArray());
+                Assert.Equal("第1张 7211 模板安装", grid.fpSpread.Sheets[1].Cells[5, 2].Text);
+            }
+        }
+
         private static SQLite CopyOfNewProject()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jrzl");

@@ -15,6 +15,8 @@ def build(sql_name, db_path):
     if os.path.exists(db_path):
         os.remove(db_path)
     con = sqlite3.connect(db_path)
+    # 页大小与程序连接字符串中的 Page Size 相同，资料压缩（VACUUM）时不再改换
+    con.execute('pragma page_size=32768')
     with open(os.path.join(HERE, sql_name), encoding='utf-8') as f:
         con.executescript(f.read())
     return con

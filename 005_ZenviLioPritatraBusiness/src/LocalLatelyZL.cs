@@ -89,10 +89,9 @@ namespace ZenviLio.Pritatra.Business
         public List<LocalLatelyZL> LoadLately(int count)
         {
             List<LocalLatelyZL> llzllist = new List<LocalLatelyZL>();
-            // The count argument is not applied here; every row is returned, newest first.
             string sql = "select * from LocalLatelyZL order by Utilitytime desc";
             DataTable dt = m_IDBLocalfile.Query(sql);
-            foreach (DataRow row in dt.Rows)
+            foreach (DataRow row in dt.Rows.Cast<DataRow>().Take(count))
             {
                 LocalLatelyZL llzl = new LocalLatelyZL(m_IDBLocalfile, row);
                 llzllist.Add(llzl);

@@ -37,7 +37,7 @@ namespace ZenviLio.Pritatra.Business
             {
                 m_IDBLocalfile.ExecuteSql("insert into LocalUserInfo(LastLoginTime,UserRight) values(@LastLoginTime,@UserRight)",
                     new SQLiteParameter("@LastLoginTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")),
-                    new SQLiteParameter("@UserRight", (int)UserRightType.None));
+                    new SQLiteParameter("@UserRight", (object)(int)UserRightType.None));
             }
             return m_IDBLocalfile.ExecuteSql(string.Format("update LocalUserInfo set {0}=@Value", field), new SQLiteParameter("@Value", value)) > 0;
         }

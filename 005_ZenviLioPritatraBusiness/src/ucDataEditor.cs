@@ -1459,6 +1459,7 @@ namespace ZenviLio.Pritatra.Business
             this.tsbExample.Visible = false;
             this.tsbGDAQ2030301Judge.Visible = false;
             this.tsbBuildSubsideWatchRecord.Visible = false;
+            this.tsbCountScope.Visible = false;
             if (this.ExcelGrid != null)
             {
                 this.ExcelGrid.ImageIndex = imageIndex;

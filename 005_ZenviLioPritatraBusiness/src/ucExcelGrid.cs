@@ -623,7 +623,6 @@ namespace ZenviLio.Pritatra.Business
             checkTableSheet.SheetName = rSheet;
             checkTableSheet.Open(checkStream);
             checkTableSheet.SheetName = rSheet;
-            checkStream.Close();
             Cell firstCell = null;
             // Finds the first non-empty title cell in row 0 after column 0, and writes the
             // template text into the span just before it. The loop index jumps by ColumnSpan so a
