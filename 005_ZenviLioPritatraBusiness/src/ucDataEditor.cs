@@ -759,12 +759,9 @@ namespace ZenviLio.Pritatra.Business
                 }
                 else
                 {
-                    // In the standard tree the node is added to listTempletTreeNode here and again
-                    // a few lines below, so it appears twice in that list.
                     listTempletTreeNode.Add(userNormalNode);
                 }
                 TempletNode.Nodes.Add(userNormalNode);
-                listTempletTreeNode.Add(userNormalNode);
                 return userNormalNode;
             }
         }
@@ -1221,10 +1218,8 @@ namespace ZenviLio.Pritatra.Business
                     {
                         UserFolderTemp = tn3.Tag as UserFolder;
                         // Top-level user folders hang under a template node whose TempletTableID
-                        // equals the folder's ParentFolderID. A folder list node has a UserFolder
-                        // tag, so the cast gives null there and the comparison throws; the empty
-                        // catch skips that folder.
-                        TreeNode tnTemplet = listTempletTreeNode.Find(n => (n.Tag as TempletTable).TempletTableID ==
+                        // equals the folder's ParentFolderID; only template nodes are compared.
+                        TreeNode tnTemplet = listTempletTreeNode.Find(n => (n.Tag as TempletTable)?.TempletTableID ==
                                     UserFolderTemp.ParentFolderID);
                         // The folder's SortID is used as a zero-based insert index here, unlike
                         // user tables, which use SortID minus one.
@@ -1233,6 +1228,16 @@ namespace ZenviLio.Pritatra.Business
                     catch(Exception ex)
                     {
 
+                    }
+                }
+                //导入的用户模板下挂上由它新建的表格
+                foreach (TreeNode tnInput in listTempletTreeNode.FindAll(n => n.ImageIndex == 20))
+                {
+                    foreach (UserTableInfo uti in this.m_ListAllUserTable.FindAll(u => !u.IsDelete && u.ParentNodeID == (tnInput.Tag as UserTableInfo).TempletTableID))
+                    {
+                        TreeNode tnUser = new TreeNode(uti.TableText) { Tag = uti, Name = uti.UserTableInfoID, ImageIndex = uti.ImageIndex, SelectedImageIndex = uti.ImageIndex + 1 };
+                        tnInput.Nodes.Add(tnUser);
+                        listTempletTreeNode.Add(tnUser);
                     }
                 }
                 // For this library only, the checkout tree from the Checkout table is put as the
@@ -2234,6 +2239,8 @@ namespace ZenviLio.Pritatra.Business
                 string tableText = Function.GetNewTableName2(this.tvCatalogue.SelectedNode, this.copyTableInfo.TableText);
                 userInfo.LibraryID = this.copyTableInfo.LibraryID;
                 userInfo.TempletTableID = this.copyTableInfo.TempletTableID;
+                userInfo.ParentNodeID = this.tvCatalogue.SelectedNode.Tag is TempletTable ? (this.tvCatalogue.SelectedNode.Tag as TempletTable).TempletTableID
+                    : (this.tvCatalogue.SelectedNode.Tag as UserTableInfo).ParentNodeID;
                 userInfo.TableText = tableText;
                 userInfo.TableObject = this.copyTableInfo.TableObject;
                 userInfo.TableObjectFileType = this.copyTableInfo.TableObjectFileType;
