@@ -314,5 +314,25 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Single(settle.Sheets[1].Charts);
             Assert.Single(settle.Sheets[2].Charts);
         }
+
+        // 导入模板库：文件夹中的 .xls 和 .xlsx 文件都入库（Windows 上 *.xls 也匹配 .xlsx）
+        [Fact]
+        public void LibraryImportTakesXlsAndXlsxFiles()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "16-导入库");
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "甲.xls"), new byte[] { 1 });
+            File.WriteAllBytes(Path.Combine(dir, "乙.xlsx"), new byte[] { 2 });
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jrzl");
+            File.Copy(Function.GetRunPath("工程管理\\Library.jrzl"), file);
+            SQLite library = new SQLite(DataBaseType.Datafile, file);
+            using (frmTempletManage form = new frmTempletManage(UserRightType.Admin) { IDBLibrafile = library })
+            {
+                TreeNode root = new TreeNode { Tag = new TempletTable(library) { TempletTableID = "200", LibraryID = "16" } };
+                typeof(frmTempletManage).GetMethod("SearchTemplet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new DirectoryInfo(dir), root, "16", 200 });
+            }
+            DataTable rows = library.Query("select TempletTableName, TempletTableObjectFileType from TempletTable where LibraryID=16 order by TempletTableObjectFileType");
+            Assert.Equal(new[] { "甲:1", "乙:2" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+        }
     }
 }

@@ -1139,11 +1139,10 @@ namespace ZenviLio.Pritatra
             DialogResult result = MessageBox.Show(this, "确实要注销吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
             if (result != DialogResult.Yes) return;
 
-            // Every form on the maximized stack is closed. IsCodeClsoe tells each form that the
-            // close comes from code.
-            while (m_WindowsMaxStack.Count > 0)
+            // Every project form in the panel, docked or loose, is closed (and backed up) before
+            // Restart disposes this form. IsCodeClsoe tells each form that the close comes from code.
+            foreach (frmDataManage frmDM in new System.Collections.ArrayList(m_PanelWindows.Controls))
             {
-                frmDataManage frmDM = m_WindowsMaxStack.Pop();
                 frmDM.IsCodeClsoe = true;
                 frmDM.Close();
                 frmDM.Dispose();

@@ -40,11 +40,11 @@ namespace ZenviLio.Pritatra.Business
             this.m_cbType.Items.AddRange(s_TypeNames);
             this.m_cbType.SelectedIndex = 0;
             this.m_txtImage = new TextBox { Name = "txtImage", Location = new Point(330, 246), Size = new Size(164, 21) };
-            Button btnBrowse = new Button { Location = new Point(500, 245), Size = new Size(80, 23), Text = "浏览..." };
+            Button btnBrowse = new Button { Location = new Point(500, 245), Size = new Size(80, this.btnOK.Height), Text = "浏览..." };
             btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
-            Button btnAdd = new Button { Name = "btnAdd", Location = new Point(330, 280), Size = new Size(80, 23), Text = "添加" };
+            Button btnAdd = new Button { Name = "btnAdd", Location = new Point(330, 280), Size = new Size(80, this.btnOK.Height), Text = "添加" };
             btnAdd.Click += new EventHandler(this.btnAdd_Click);
-            Button btnDelete = new Button { Location = new Point(12, this.btnOK.Top), Size = new Size(80, 23), Text = "删除" };
+            Button btnDelete = new Button { Location = new Point(12, this.btnOK.Top), Size = new Size(80, this.btnOK.Height), Text = "删除" };
             btnDelete.Click += new EventHandler(this.btnDelete_Click);
             this.panelCenter.Controls.AddRange(new Control[] {
                 this.m_lvSignature, this.m_pbImage,

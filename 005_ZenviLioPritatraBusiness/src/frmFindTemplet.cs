@@ -20,7 +20,7 @@ namespace ZenviLio.Pritatra.Business
             this.ClientSize = new Size(560, 420);
             Label label = new Label { Location = new Point(12, 15), AutoSize = true, Text = "关键字：" };
             this.m_txtKey = new TextBox { Name = "txtKey", Location = new Point(66, 11), Size = new Size(384, 21) };
-            Button btnFind = new Button { Location = new Point(460, 10), Size = new Size(80, 23), Text = "查找" };
+            Button btnFind = new Button { Location = new Point(460, 10), Size = new Size(80, this.btnOK.Height), Text = "查找" };
             btnFind.Click += new EventHandler(this.btnFind_Click);
             this.m_lvResult = new ListView { Location = new Point(12, 42), Size = new Size(528, 312), View = View.Details };
             this.m_lvResult.FullRowSelect = true;
@@ -29,7 +29,7 @@ namespace ZenviLio.Pritatra.Business
             this.m_lvResult.Columns.Add("名称", 260);
             this.m_lvResult.Columns.Add("上级目录", 170);
             this.m_lvResult.DoubleClick += new EventHandler(this.btnOK_Click);
-            Button btnCreate = new Button { Location = new Point(12, this.btnOK.Top), Size = new Size(80, 23), Text = "新建表格", Visible = canCreate };
+            Button btnCreate = new Button { Location = new Point(12, this.btnOK.Top), Size = new Size(80, this.btnOK.Height), Text = "新建表格", Visible = canCreate };
             btnCreate.Click += new EventHandler(this.btnCreate_Click);
             this.panelCenter.Controls.AddRange(new Control[] { label, this.m_txtKey, btnFind, this.m_lvResult, btnCreate });
             this.btnOK.Text = "定位";

@@ -18,7 +18,7 @@ namespace ZenviLio.Pritatra.Business
         {
             this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.ClientSize = new Size(420, 330);
-            Button btnBrowse = new Button { Location = new Point(12, 12), Size = new Size(80, 23), Text = "选择图片..." };
+            Button btnBrowse = new Button { Location = new Point(12, 12), Size = new Size(80, this.btnOK.Height), Text = "选择图片..." };
             btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
             this.m_pbImage = new PictureBox { Location = new Point(12, 44), Size = new Size(390, 180), BorderStyle = BorderStyle.FixedSingle, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White };
             this.m_txtText = new TextBox { Location = new Point(84, 236), Size = new Size(318, 21) };

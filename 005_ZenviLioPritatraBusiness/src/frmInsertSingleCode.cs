@@ -20,7 +20,7 @@ namespace ZenviLio.Pritatra.Business
             this.ClientSize = new Size(440, 144);
             this.m_txtTableNO = new TextBox { Location = new Point(84, 14), Size = new Size(250, 21) };
             this.m_txtPath = new TextBox { Location = new Point(84, 44), Size = new Size(250, 21) };
-            Button btnBrowse = new Button { Location = new Point(342, 43), Size = new Size(80, 23), Text = "浏览..." };
+            Button btnBrowse = new Button { Location = new Point(342, 43), Size = new Size(80, this.btnOK.Height), Text = "浏览..." };
             btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
             this.panelCenter.Controls.AddRange(new Control[] {
                 new Label { Location = new Point(12, 18), AutoSize = true, Text = "表格编号：" }, this.m_txtTableNO,

@@ -20,7 +20,7 @@ namespace ZenviLio.Pritatra.Business
         {
             this.btnOK.Anchor = this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.ClientSize = new Size(420, 330);
-            this.m_lblTemplet = new Label { Location = new Point(12, 12), Size = new Size(390, 16), AutoEllipsis = true };
+            this.m_lblTemplet = new Label { Location = new Point(12, 12), Size = new Size(390, 22), AutoEllipsis = true };
             Label label = new Label { Location = new Point(12, 38), AutoSize = true, Text = "表格名称（每行一个）：" };
             this.m_txtNames = new TextBox { Name = "txtNames", Location = new Point(12, 58), Size = new Size(390, 204) };
             this.m_txtNames.Multiline = true;
@@ -29,7 +29,7 @@ namespace ZenviLio.Pritatra.Business
             this.m_txtNames.Text = e.TableText;
             Label labelCount = new Label { Location = new Point(12, this.btnOK.Top + 4), AutoSize = true, Text = "数量：" };
             this.m_nudCount = new NumericUpDown { Location = new Point(52, this.btnOK.Top + 1), Size = new Size(60, 21), Minimum = 1, Maximum = 100 };
-            Button btnCreate = new Button { Location = new Point(120, this.btnOK.Top), Size = new Size(80, 23), Text = "生成名称" };
+            Button btnCreate = new Button { Location = new Point(120, this.btnOK.Top), Size = new Size(80, this.btnOK.Height), Text = "生成名称" };
             btnCreate.Click += new EventHandler(this.btnCreate_Click);
             this.panelCenter.Controls.AddRange(new Control[] { this.m_lblTemplet, label, this.m_txtNames, labelCount, this.m_nudCount, btnCreate });
             this.btnCancel.Text = "取消";

@@ -54,6 +54,9 @@ namespace ZenviLio.Pritatra.Business
             {
                 DataTable dt = m_IDBLocalfile.Query("select * from LocalBuilding order by sort asc");
                 BindDataTable(dgvBuilding, dt);
+                // The kept page is selected before the others go; Mono leaves the remaining page
+                // hidden when the selected page is removed.
+                tabControl1.SelectedIndex = 1;
                 tabControl1.TabPages.RemoveAt(2);
                 tabControl1.TabPages.RemoveAt(0);
                 ReSetHeaderText(dgvBuilding);
@@ -62,6 +65,7 @@ namespace ZenviLio.Pritatra.Business
             {
                 DataTable dt = m_IDBLocalfile.Query("select * from LocalConstruction order by sort asc");
                 BindDataTable(dgvConstruction, dt);
+                tabControl1.SelectedIndex = 2;
                 tabControl1.TabPages.RemoveAt(1);
                 tabControl1.TabPages.RemoveAt(0);
                 ReSetHeaderText(dgvConstruction);

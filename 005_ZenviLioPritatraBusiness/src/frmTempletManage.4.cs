@@ -625,13 +625,7 @@ namespace ZenviLio.Pritatra.Business
         {
             try
             {
-                string strFileName = ImagePath;
-                if (!strFileName.EndsWith("\\") && !strFileName.EndsWith("/"))
-                {
-                    strFileName += "\\";
-                }
-
-                strFileName += TableNO;
+                string strFileName = Path.Combine(ImagePath, TableNO);
 
                 /// 支持条码文件格式 jpg jpeg
                 Image img = null;
