@@ -12,7 +12,7 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份；运行目录为测试输出目录
+    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份，没有停靠窗口时排列命令仍可用；运行目录为测试输出目录
     [Collection("RunFolder")]
     public class MainFrameTests
     {
@@ -61,6 +61,15 @@ namespace ZenviLio.Pritatra.Tests
             PumpUntil(() => Directory.GetFiles(backup, name + "*.bak").Length > before);
             Assert.Equal(before + 1, Directory.GetFiles(backup, name + "*.bak").Length);
             frame.Dispose();
+        }
+
+        [Fact]
+        public void LayoutCommandsStayEnabledWithoutDockedWindow()
+        {
+            SpreadDesignerRibbonControl.SpreadRibbon ribbon = new SpreadDesignerRibbonControl.SpreadRibbon();
+            ribbon.SetWindowsState(false);
+            RibbonPanel panel = ribbon.ribbon1.Tabs.Single(t => t.Text == "视图").Panels.Single(p => p.Text == "窗口");
+            Assert.Equal(new[] { false, false, false, true, true, true }, panel.Items.Cast<RibbonItem>().Select(i => i.Enabled));
         }
     }
 }

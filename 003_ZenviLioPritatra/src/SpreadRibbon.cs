@@ -105,13 +105,16 @@ namespace SpreadDesignerRibbonControl
         }
 
         /// <summary>
-        /// 有停靠的工程窗口时，窗口按钮才可用
+        /// 有停靠的工程窗口时，关闭窗口、最小化、还原（以窗口状态名为 Tag）才可用；排列按钮总可用
         /// </summary>
         public void SetWindowsState(bool enabled)
         {
             foreach (RibbonItem item in m_WindowPanel.Items)
             {
-                item.Enabled = enabled;
+                if (Enum.IsDefined(typeof(FormWindowState), item.Tag))
+                {
+                    item.Enabled = enabled;
+                }
             }
         }
 

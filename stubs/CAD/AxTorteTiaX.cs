@@ -1,21 +1,22 @@
 // 替代品（stand-in）：CAD ActiveX 控件 AxElviTia.AxTorteTiaX 的包装类。
 // 真正的控件是一个 COM/ActiveX 绘图引擎，Mono 下没有 COM，也无法显示 AxHost，
-// 这里只是一个普通 Control：打开图纸时保留其字节，保存时原样写回，
+// 这里只是一个普通 Control：新图是一张空白图纸，打开图纸时保留其字节，保存时原样写回，
 // SaveBmpFile 按要求的尺寸画出一张位图。不编辑图纸。
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace AxElviTia
 {
     public class AxTorteTiaX : Control, ISupportInitialize
     {
-        //打开的图纸内容
-        private byte[] m_DwgBytes;
-        private string m_DwgFile = string.Empty;
+        //打开的图纸内容；没有打开过图纸时是空白新图（只有空 ENTITIES 段的 DXF）
+        private byte[] m_DwgBytes = Encoding.ASCII.GetBytes("0\r\nSECTION\r\n2\r\nENTITIES\r\n0\r\nENDSEC\r\n0\r\nEOF\r\n");
+        private string m_DwgFile = "新图";
 
         public event _DTorteTiaXEvents_ImplementCommandEventEventHandler ImplementCommandEvent;
         public event _DTorteTiaXEvents_InputPointToolTipEventEventHandler InputPointToolTipEvent;
@@ -48,12 +49,8 @@ namespace AxElviTia
             return true;
         }
 
-        /// <summary>
-        /// 没有打开过图纸时不写文件
-        /// </summary>
         public bool SaveDwgFile(string fileName)
         {
-            if (m_DwgBytes == null) return false;
             File.WriteAllBytes(fileName, m_DwgBytes);
             return true;
         }
@@ -84,7 +81,7 @@ namespace AxElviTia
             {
                 g.DrawRectangle(pen, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
             }
-            string text = m_DwgBytes == null ? "CAD 组件不可用" : string.Format("CAD：{0}（{1} 字节）", m_DwgFile, m_DwgBytes.Length);
+            string text = string.Format("CAD：{0}（{1} 字节）", m_DwgFile, m_DwgBytes.Length);
             TextRenderer.DrawText(g, text, Font, rect, Color.Gray, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 

@@ -23,6 +23,8 @@ namespace FarPoint.Win.Spread
         private Drag m_Drag;
         private int m_DragIndex, m_DragFrom;
         private float m_DragSize;
+        private CellClickEventArgs m_Click;
+        private int m_ClickTime;
 
         private void InitView()
         {
@@ -280,6 +282,8 @@ namespace FarPoint.Win.Spread
             Focus();
             LayoutView();
             SheetView s = ActiveSheet;
+            CellClickEventArgs last = m_Click;
+            m_Click = null;
             int tab = m_TabRects.FindIndex(t => t.Contains(e.Location));
             if (tab >= 0 || s == null)
             {
@@ -307,8 +311,14 @@ namespace FarPoint.Win.Spread
             r = span?.Row ?? r;
             c = span?.Column ?? c;
             CellClickEventArgs args = new CellClickEventArgs(new SpreadView(this), colHeader ? 0 : r, rowHeader ? 0 : c, e.X, e.Y, e.Button, colHeader, rowHeader);
-            if (e.Clicks >= 2)
+            // 双击：同一按键在系统双击时间内两次点在同一格，该格先成为活动单元格（模式对话框之后 Mono 报的 Clicks 会是旧的）
+            if (e.Clicks >= 2 && last != null && last.Button == e.Button && last.Row == args.Row && last.Column == args.Column
+                && last.ColumnHeader == colHeader && last.RowHeader == rowHeader && Environment.TickCount - m_ClickTime <= SystemInformation.DoubleClickTime)
             {
+                if (!colHeader && !rowHeader)
+                {
+                    SetActiveCell(r, c);
+                }
                 RaiseCellDoubleClick(args);
                 if (!colHeader && !rowHeader && e.Button == MouseButtons.Left)
                 {
@@ -316,6 +326,8 @@ namespace FarPoint.Win.Spread
                 }
                 return;
             }
+            m_Click = args;
+            m_ClickTime = Environment.TickCount;
             RaiseCellClick(args);
             if (args.Cancel || (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right))
             {
@@ -336,6 +348,11 @@ namespace FarPoint.Win.Spread
             if (shift && e.Button == MouseButtons.Left)
             {
                 Select(Extent(r, c));
+                return;
+            }
+            // 右键点在选区内时保留选区（供右键菜单用）
+            if (e.Button == MouseButtons.Right && s.m_Selections.Exists(x => x.Contains(r, c)))
+            {
                 return;
             }
             SetActiveCell(r, c);
