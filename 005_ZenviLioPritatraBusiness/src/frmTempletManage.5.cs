@@ -460,7 +460,7 @@ namespace ZenviLio.Pritatra.Business
                     System.Reflection.Assembly assembly = null;
                     try
                     {
-                        assembly = System.Reflection.Assembly.LoadFile(Application.StartupPath + "\\GrapeCity.Win.PluginInputMan.dll");
+                        assembly = System.Reflection.Assembly.LoadFile(Function.GetRunPath("GrapeCity.Win.PluginInputMan.dll"));
                     }
                     catch (Exception e)
                     {

@@ -1522,7 +1522,7 @@ namespace ZenviLio.Pritatra.Business
                         // The file loaded here is always the InputMan plugin DLL, whatever
                         // assemblyName is. The type is then created through assemblyName in
                         // CreateInstance.
-                        assembly = Assembly.LoadFile(Application.StartupPath + @"\GrapeCity.Win.PluginInputMan.dll");
+                        assembly = Assembly.LoadFile(Function.GetRunPath("GrapeCity.Win.PluginInputMan.dll"));
                     }
                     catch (Exception ex)
                     {

@@ -33,8 +33,8 @@ namespace FarPoint.Win.Spread.Design
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = false;
             ClientSize = new Size(300, 170);
-            Button ok = new Button { Text = "确定", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
+            Button ok = new Button { Text = "确定", DialogResult = DialogResult.OK, Height = 30 };
+            Button cancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Height = 30 };
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.AddRange(new Control[] { cancel, ok });
             Controls.Add(m_Panel);

@@ -338,6 +338,11 @@ namespace FarPoint.Win.Spread
                 Select(Extent(r, c));
                 return;
             }
+            // 右键点在选区内时选区不变，右键菜单作用于选中的单元格
+            if (e.Button == MouseButtons.Right && s.m_Selections.Exists(cr => cr.Contains(r, c)))
+            {
+                return;
+            }
             SetActiveCell(r, c);
             if (e.Button != MouseButtons.Left)
             {
