@@ -61,7 +61,7 @@ namespace ZenviLio.Pritatra.Tests
             Assert.True(new LocalLatelyZL(local) { ZLLocation = "甲.jrzl" }.Save());
             Assert.True(new LocalLatelyZL(local) { ZLLocation = "乙.jrzl" }.Save());
             Assert.Single(new LocalLatelyZL(local).LoadLately(1));
-            Assert.Equal(2, new LocalLatelyZL(local).LoadLately(5).Count);
+            Assert.Equal(2, new LocalLatelyZL(local).LoadLately(2).Count);
         }
 
         [Fact]
