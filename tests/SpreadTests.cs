@@ -2,9 +2,14 @@ using System.Drawing;
 using System.IO;
 using FarPoint.Win.Spread;
 using NPOI.HSSF.UserModel;
+using NPOI.OpenXml4Net.OPC;
 using NPOI.SS.Util;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using ZenviLio.FpSpreadExt;
+using ZenviLio.Pritatra.Business;
+using ZenviLio.Pritatra.Common;
+using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
@@ -111,6 +116,60 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Equal("检验批", sheet.SheetName);
             Assert.Equal(2, sheet.Cells[0, 0].ColumnSpan);
             Assert.Equal(30.0, sheet.Cells[0, 2].Value);
+        }
+
+        // 导入表格（Function.OpenFile2NewSheet）：没有图案类型的填充（<patternFill/>，openpyxl 常写）即无填充，照常导入
+        [Fact]
+        public void XlsxWithPlainFillImports()
+        {
+            XSSFWorkbook book = new XSSFWorkbook();
+            book.CreateSheet("检验批").CreateRow(0).CreateCell(0).SetCellValue("检验批容量");
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            using (FileStream fs = File.Create(file))
+            {
+                book.Write(fs);
+            }
+            // NPOI 总写出 patternType，改成 openpyxl 那样不写
+            OPCPackage pkg = OPCPackage.Open(file, PackageAccess.READ_WRITE);
+            PackagePart styles = pkg.GetPart(PackagingUriHelper.CreatePartName("/xl/styles.xml"));
+            string xml = new StreamReader(styles.GetInputStream()).ReadToEnd();
+            using (StreamWriter w = new StreamWriter(styles.GetOutputStream()))
+            {
+                w.Write(xml.Replace("<patternFill patternType=\"none\"/>", "<patternFill/>"));
+            }
+            pkg.Close();
+
+            FpSpread spread = new FpSpread();
+            Function.OpenFile2NewSheet(spread, file, true);
+            Assert.Equal("检验批容量", spread.ActiveSheet.Cells[0, 0].Text);
+        }
+
+        // 由模板新建表格（ucDataEditor.SetTableBindInfo）：模板的公式格显示算出的值，所引用的格子改了值也跟着变
+        [Fact]
+        public void TableFromTemplateCalculatesFormula()
+        {
+            FpSpread design = new FpSpread();
+            design.Reset();
+            design.ActiveSheet.Cells[2, 1].Value = 21;
+            design.ActiveSheet.Cells[2, 2].Formula = "=B3*2";
+            MemoryStream stream = new MemoryStream();
+            design.Save(stream, false);
+            SQLite library = new SQLite(DataBaseType.LIBDB);
+            TempletTable templet = new TempletTable(library) { LibraryID = "15", TableObject = Function.Compress(stream.ToArray()), TableObjectFileType = TableObjectFileType.SpreadSheet };
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jrzl");
+            File.Copy(Function.GetRunPath("工程管理\\NewEngineering.jrzl"), file);
+            SQLite project = new SQLite(DataBaseType.Datafile, file);
+            EngineerInfo info = new EngineerInfo(project);
+            ucDataEditor editor = new ucDataEditor(project, library, new SQLite(DataBaseType.LOCDB), info, null, null);
+            editor.LoadExcelControl(info);
+
+            FpSpread table = new FpSpread();
+            table.Open(editor.SetTableBindInfo(new FpSpread(), templet, "001", info, false));
+            SheetView sheet = table.Sheets[0];
+            Assert.Equal("42", sheet.Cells[2, 2].Text);
+            sheet.Cells[2, 1].Text = "5";
+            Assert.Equal("10", sheet.Cells[2, 2].Text);
+            Assert.Equal("B3*2", sheet.Cells[2, 2].Formula);
         }
 
         [Fact]

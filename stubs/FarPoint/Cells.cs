@@ -117,11 +117,15 @@ namespace FarPoint.Win.Spread
             set { Each((r, c) => m_Sheet.SetTextCore(r, c, value)); }
         }
 
-        // 公式文本（不含“=”），不做计算
+        // 公式文本（不含“=”）；单元格的值由公式算出
         public string Formula
         {
             get { return m_Sheet.Data(m_Row, m_Column, false)?.Formula ?? string.Empty; }
-            set { Each((r, c) => m_Sheet.Data(r, c, true).Formula = value != null && value.StartsWith("=") ? value.Substring(1) : value); }
+            set
+            {
+                m_Sheet.m_HasFormula = m_Sheet.m_Calc = true;
+                Each((r, c) => m_Sheet.Data(r, c, true).Formula = value != null && value.StartsWith("=") ? value.Substring(1) : value);
+            }
         }
 
         public object Tag

@@ -9,6 +9,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using FarPoint.CalcEngine;
+using FarPoint.Excel;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Chart;
 using FarPoint.Win.Spread.DrawingSpace;
@@ -272,6 +273,8 @@ namespace FarPoint.Win.Spread
         private int m_RowCount, m_ColumnCount, m_ActiveRow, m_ActiveColumn;
         // 滚动位置：视口左上角的行、列（第二部分滚动时修改，HitTest 使用）
         internal int TopRow, LeftColumn;
+        // 表中存过公式（m_HasFormula）且值有变化（m_Calc）时，下次读单元格前重算公式
+        internal bool m_HasFormula, m_Calc;
 
         public SheetView() : this(false)
         {
@@ -352,6 +355,7 @@ namespace FarPoint.Win.Spread
             m_Selections = new List<CellRange>();
             m_RowCount = 500;
             m_ColumnCount = 26;
+            m_HasFormula = m_Calc = false;
             m_ActiveRow = m_ActiveColumn = TopRow = LeftColumn = 0;
             SheetName = "Sheet1";
             Tag = null;
@@ -386,6 +390,10 @@ namespace FarPoint.Win.Spread
 
         internal CellData Data(int r, int c, bool create)
         {
+            if (m_Calc && !create)
+            {
+                ExcelConverter.Calculate(this);
+            }
             CellData d;
             if (!m_Cells.TryGetValue(Key(r, c), out d) && create)
             {
@@ -507,6 +515,7 @@ namespace FarPoint.Win.Spread
                 }
             }
             m_Cells = cells;
+            m_Calc = m_HasFormula;
             var axes = new Dictionary<int, AxisData>();
             foreach (var kv in row ? m_Rows : m_Cols)
             {
@@ -607,6 +616,7 @@ namespace FarPoint.Win.Spread
             CellData d = Data(row, column, true);
             d.Value = value;
             d.Formula = null;
+            m_Calc = m_HasFormula;
             FpSpread?.CellValueSet(this, row, column);
             Changed();
         }
@@ -620,6 +630,7 @@ namespace FarPoint.Win.Spread
         public void ClearRange(int row, int column, int rowCount, int columnCount, bool dataOnly)
         {
             CellRange cr = new CellRange(row, column, rowCount, columnCount);
+            m_Calc = m_HasFormula;
             foreach (long k in new List<long>(m_Cells.Keys))
             {
                 if (!cr.Contains(KeyRow(k), KeyCol(k)))

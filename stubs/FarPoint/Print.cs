@@ -42,11 +42,9 @@ namespace FarPoint.Win.Spread
             {
                 doc.DocumentName = sheet.SheetName;
                 PageSettings ps = doc.DefaultPageSettings;
-                if (info.PaperSize != null)
-                {
-                    ps.PaperSize = info.PaperSize;
-                }
-                ps.Landscape = info.Orientation == PrintOrientation.Landscape;
+                PaperSize paper = info.PaperSize ?? ps.PaperSize;
+                // Mono 的 PrintDocument 出页不看 Landscape（预览页仍是纵向，打印的续页被转向）：横向时不设它，改给宽高对调的纸张
+                ps.PaperSize = info.Orientation == PrintOrientation.Landscape ? new PaperSize(paper.PaperName, paper.Height, paper.Width) : paper;
                 ps.Margins = new Margins(m.Left, m.Right, m.Top, m.Bottom);
                 PrintJob job = new PrintJob(sheet, info, doc);
                 if (PrintController != null)
@@ -95,9 +93,8 @@ namespace FarPoint.Win.Spread
 
         private void Begin()
         {
-            PaperSize paper = m_Info.PaperSize ?? m_Doc.DefaultPageSettings.PaperSize;
-            Size size = m_Info.Orientation == PrintOrientation.Landscape ? new Size(paper.Height, paper.Width) : new Size(paper.Width, paper.Height);
-            m_Layout = new PrintLayout(m_Sheet, m_Info, size);
+            PaperSize paper = m_Doc.DefaultPageSettings.PaperSize;
+            m_Layout = new PrintLayout(m_Sheet, m_Info, new Size(paper.Width, paper.Height));
             m_Next = 0;
         }
 

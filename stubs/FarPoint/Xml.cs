@@ -242,6 +242,7 @@ namespace FarPoint.Win.Spread
                 d.Tag = GetValue(x, "Tag");
                 d.Style = ReadStyle(new StyleInfo(), x);
             }
+            s.m_HasFormula = s.m_Calc = s.m_Cells.Values.Any(d => d.Formula != null);
             s.m_Spans.AddRange(e.Elements("Span").Select(ReadRange));
             s.m_Selections.AddRange(e.Elements("Selection").Select(ReadRange));
             foreach (XElement x in e.Elements("Shape"))

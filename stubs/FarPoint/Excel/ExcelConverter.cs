@@ -220,6 +220,56 @@ namespace FarPoint.Excel
             }
         }
 
+        // 公式交给 NPOI 计算：表中的值和公式抄进一个临时工作簿，算出的结果作为公式格的值（公式不变）
+        internal static void Calculate(SheetView sv)
+        {
+            sv.m_Calc = false;
+            ISheet xs = new XSSFWorkbook().CreateSheet();
+            List<KeyValuePair<ICell, CellData>> formulas = new List<KeyValuePair<ICell, CellData>>();
+            foreach (KeyValuePair<long, CellData> kv in sv.m_Cells)
+            {
+                if (!kv.Value.HasData)
+                {
+                    continue;
+                }
+                int r = SheetView.KeyRow(kv.Key);
+                ICell xc = (xs.GetRow(r) ?? xs.CreateRow(r)).CreateCell(SheetView.KeyCol(kv.Key));
+                WriteValue(xc, kv.Value.Value);
+                if (!string.IsNullOrEmpty(kv.Value.Formula))
+                {
+                    try
+                    {
+                        xc.SetCellFormula(kv.Value.Formula);
+                        formulas.Add(new KeyValuePair<ICell, CellData>(xc, kv.Value));
+                    }
+                    catch (Exception)
+                    {
+                        // NPOI 不认的公式：格子按原值参与计算
+                    }
+                }
+            }
+            IFormulaEvaluator ev = xs.Workbook.GetCreationHelper().CreateFormulaEvaluator();
+            foreach (KeyValuePair<ICell, CellData> f in formulas)
+            {
+                try
+                {
+                    CellValue v = ev.Evaluate(f.Key);
+                    switch (v?.CellType)
+                    {
+                        case NPOI.SS.UserModel.CellType.Numeric: f.Value.Value = v.NumberValue; break;
+                        case NPOI.SS.UserModel.CellType.String: f.Value.Value = v.StringValue.Length == 0 ? null : v.StringValue; break;
+                        case NPOI.SS.UserModel.CellType.Boolean: f.Value.Value = v.BooleanValue; break;
+                        case NPOI.SS.UserModel.CellType.Error: f.Value.Value = FormulaError.ForInt(v.ErrorValue).String; break;
+                        default: f.Value.Value = null; break;
+                    }
+                }
+                catch (Exception)
+                {
+                    // 算不了的公式（如 NPOI 未实现的函数）保留原值
+                }
+            }
+        }
+
         // 一个 Excel 单元格样式 → Spread 样式（字体、颜色、填充、边框、对齐、换行、锁定）
         private StyleInfo ReadStyle(ICellStyle cs)
         {
@@ -242,7 +292,7 @@ namespace FarPoint.Excel
             {
                 Font = new Font(f.FontName, (float)f.FontHeightInPoints, fs),
                 ForeColor = ToColor(f.Color, (f as XSSFFont)?.GetXSSFColor()) ?? Color.Empty,
-                BackColor = cs.FillPattern == FillPattern.SolidForeground
+                BackColor = IsSolid(cs)
                     ? ToColor(cs.FillForegroundColor, cs.FillForegroundColorColor) ?? Color.Empty : Color.Empty,
                 Border = Array.Exists(sides, x => x != null) ? new ComplexBorder(sides[0], sides[1], sides[2], sides[3]) : null,
                 HorizontalAlignment = Parse(cs.Alignment == XlHAlign.CenterSelection ? "Center" : cs.Alignment.ToString(), CellHorizontalAlignment.General),
@@ -250,6 +300,19 @@ namespace FarPoint.Excel
                 Locked = cs.IsLocked,
                 CellType = cs.WrapText ? new TextCellType { Multiline = true, WordWrap = true } : null
             };
+        }
+
+        // 没有图案类型的填充（<patternFill/>）即无填充，NPOI 读它的 FillPattern 时抛异常
+        private static bool IsSolid(ICellStyle cs)
+        {
+            try
+            {
+                return cs.FillPattern == FillPattern.SolidForeground;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
         }
 
         // .xls 按调色板序号取色，.xlsx 用 XSSFColor（含主题色明暗）；自动色返回 null
