@@ -14,7 +14,7 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 目录树：粘贴的表格、用户文件夹及移入的表格、导入模板下新建的表格，重开工程后各出现一次；我的表格中新表格只列一次。工程建在临时目录
+    // 目录树：粘贴的表格、用户文件夹及移入的表格、导入模板下新建的表格（能打开），重开工程后各出现一次；我的表格中新表格只列一次。工程建在临时目录
     public class CatalogueTests
     {
         private readonly string m_File;
@@ -171,6 +171,8 @@ namespace ZenviLio.Pritatra.Tests
 
             ucDataEditor editor = Open();
             NewTable(editor, "导入的模板");
+            // 由导入模板新建的表格能打开（其模板在工程文件中，不在库中）
+            editor.ExcelGrid.OpenNormalTableStream((UserTableInfo)Select(editor, "导入的模板").Nodes[0].Tag);
             List<string> nodes = AssertSameAfterReopening(editor, 2);
             Assert.StartsWith(nodes[0] + "\\", nodes[1]);
         }

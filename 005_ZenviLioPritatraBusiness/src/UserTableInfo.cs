@@ -125,7 +125,7 @@ namespace ZenviLio.Pritatra.Business
         {
             if (templetTable == null)
             {
-                templetTable = new TempletTable(IDBLibrfile, TempletTableID);
+                templetTable = new TempletTable(IDBLibrfile, m_IDBDatafile, TempletTableID);
             }
             return templetTable.SheetPrintInfo.GetPrintInfo();
         }
@@ -134,7 +134,7 @@ namespace ZenviLio.Pritatra.Business
         {
             if (templetTable == null)
             {
-                templetTable = new TempletTable(IDBLibrfile, TempletTableID);
+                templetTable = new TempletTable(IDBLibrfile, m_IDBDatafile, TempletTableID);
             }
             return templetTable;
         }
