@@ -44,9 +44,9 @@ namespace FarPoint.Win.Spread
                 PageSettings ps = doc.DefaultPageSettings;
                 PaperSize paper = info.PaperSize ?? ps.PaperSize;
                 // Mono 的 PrintDocument 出页不看 Landscape（预览页仍是纵向，打印的续页被转向）：横向时不设它，改给宽高对调的纸张
-                ps.PaperSize = info.Orientation == PrintOrientation.Landscape ? new PaperSize(paper.PaperName, paper.Height, paper.Width) : paper;
+                ps.PaperSize = paper = info.Orientation == PrintOrientation.Landscape ? new PaperSize(paper.PaperName, paper.Height, paper.Width) : paper;
                 ps.Margins = new Margins(m.Left, m.Right, m.Top, m.Bottom);
-                PrintJob job = new PrintJob(sheet, info, doc);
+                PrintJob job = new PrintJob(sheet, info, doc, paper);
                 if (PrintController != null)
                 {
                     job.Run(PrintController);
@@ -79,22 +79,24 @@ namespace FarPoint.Win.Spread
         private readonly SheetView m_Sheet;
         private readonly PrintInfo m_Info;
         private readonly PrintDocument m_Doc;
+        private readonly PaperSize m_Paper;
         private PrintLayout m_Layout;
         private int m_Next;
 
-        internal PrintJob(SheetView sheet, PrintInfo info, PrintDocument doc)
+        // paper 为排版用的纸张：Mono 在没有安装打印机时读 PageSettings.PaperSize 即抛出异常
+        internal PrintJob(SheetView sheet, PrintInfo info, PrintDocument doc, PaperSize paper)
         {
             m_Sheet = sheet;
             m_Info = info;
             m_Doc = doc;
+            m_Paper = paper;
             doc.BeginPrint += (s, e) => Begin();
             doc.PrintPage += (s, e) => Page(e, doc.PrintController.IsPreview);
         }
 
         private void Begin()
         {
-            PaperSize paper = m_Doc.DefaultPageSettings.PaperSize;
-            m_Layout = new PrintLayout(m_Sheet, m_Info, new Size(paper.Width, paper.Height));
+            m_Layout = new PrintLayout(m_Sheet, m_Info, new Size(m_Paper.Width, m_Paper.Height));
             m_Next = 0;
         }
 
