@@ -222,15 +222,10 @@ namespace FarPoint.Win.Spread
         public string GetFormula() { return m_Formula.Text; }
     }
 
-    // 名称框：显示活动单元格的地址（如 B3）
-    public class NameBox : TextBox
+    // 名称框与公式栏共用：跟随所连表格的活动单元格更新文字
+    public abstract class ActiveCellTextBox : TextBox
     {
-        private FpSpread m_Spread;
-
-        public NameBox()
-        {
-            ReadOnly = true;
-        }
+        protected FpSpread m_Spread;
 
         public void Attach(FpSpread spread)
         {
@@ -243,7 +238,18 @@ namespace FarPoint.Win.Spread
             OnMoved(spread, EventArgs.Empty);
         }
 
-        private void OnMoved(object sender, EventArgs e)
+        protected abstract void OnMoved(object sender, EventArgs e);
+    }
+
+    // 名称框：显示活动单元格的地址（如 B3）
+    public class NameBox : ActiveCellTextBox
+    {
+        public NameBox()
+        {
+            ReadOnly = true;
+        }
+
+        protected override void OnMoved(object sender, EventArgs e)
         {
             SheetView s = m_Spread.ActiveSheet;
             Text = s?.ActiveCell == null ? string.Empty : ColumnName(s.ActiveColumnIndex) + (s.ActiveRowIndex + 1);
@@ -261,24 +267,11 @@ namespace FarPoint.Win.Spread
     }
 
     // 公式栏：显示活动单元格的公式（“=”开头）或文本；回车时写回单元格
-    public class FormulaTextBox : TextBox
+    public class FormulaTextBox : ActiveCellTextBox
     {
-        private FpSpread m_Spread;
-
         public event EventHandler FormulaChanged;
 
-        public void Attach(FpSpread spread)
-        {
-            if (m_Spread != null)
-            {
-                m_Spread.SelectionMoved -= OnMoved;
-            }
-            m_Spread = spread;
-            spread.SelectionMoved += OnMoved;
-            OnMoved(spread, EventArgs.Empty);
-        }
-
-        private void OnMoved(object sender, EventArgs e)
+        protected override void OnMoved(object sender, EventArgs e)
         {
             Cell c = m_Spread.ActiveSheet?.ActiveCell;
             Text = c == null ? string.Empty : c.Formula.Length > 0 ? "=" + c.Formula : c.Text;
