@@ -135,12 +135,15 @@ namespace ZenviLio.Pritatra.Tests
         [Fact]
         public void FolderWithMovedTableIsThereAfterReopening()
         {
+            // 先建表格，再建文件夹，表格下移后移入文件夹：文件夹的 SortID 超出重开时模板的子节点数
             ucDataEditor editor = Open();
             NewTable(editor, "工程概况表");
+            NewTable(editor, "施工现场质量管理检查记录");
             Select(editor, "施工现场质量管理检查记录");
             AnswerOK();
             editor.NewFolder();
-            NewTable(editor, "施工现场质量管理检查记录");
+            Tree(editor, "tvCatalogue").SelectedNode = Select(editor, "施工现场质量管理检查记录").Nodes[0];
+            editor.TableDown();
             editor.TableMovein();
             List<string> nodes = AssertSameAfterReopening(editor, 3);
             Assert.EndsWith("施工现场质量管理检查记录\\文件夹", nodes[1]);

@@ -81,6 +81,10 @@ namespace ZenviLio.Pritatra.Tests
                 Field<NumericUpDown>(form, "m_nudCount").Value = 3;
                 Click(form, "btnCreate_Click");
                 Assert.Equal(new[] { "土方开挖检验批(2)", "土方开挖检验批(3)", "土方开挖检验批(4)" }, names.Lines);
+                // 第一行为空时从窗口打开时的名称编号
+                names.Text = string.Empty;
+                Click(form, "btnCreate_Click");
+                Assert.Equal("土方开挖检验批(2)", names.Lines[0]);
 
                 names.Text = " 表一 \r\n\r\n   \r\n表二";
                 Click(form, "btnOK_Click");

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +13,7 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份，没有停靠窗口时排列命令仍可用；运行目录为测试输出目录
+    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份，关闭窗口后排列仍开着的窗口，没有停靠窗口时排列命令仍可用；运行目录为测试输出目录
     [Collection("RunFolder")]
     public class MainFrameTests
     {
@@ -60,6 +61,34 @@ namespace ZenviLio.Pritatra.Tests
             form.Close();
             PumpUntil(() => Directory.GetFiles(backup, name + "*.bak").Length > before);
             Assert.Equal(before + 1, Directory.GetFiles(backup, name + "*.bak").Length);
+            frame.Dispose();
+        }
+
+        // 两个停靠的工程窗口：关闭窗口关掉上面一个，它离开窗口栈，层叠排列仍开着的那个
+        [Fact]
+        public void ClosedWindowLeavesTheLayoutCommands()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB)).CreateEngineer("窗口工程", "MF-2", dir,
+                string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
+            mainFrame frame = new mainFrame();
+            frame.FilePath = Path.Combine(dir, "窗口工程.jrzl");
+            frame.Show();
+            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            frmDataManage first = (frmDataManage)Field(frame, "m_frmDataManage");
+            frame.GetType().GetMethod("OpenEngineerFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, new object[] { frame.FilePath });
+            frmDataManage second = (frmDataManage)Field(frame, "m_frmDataManage");
+            first.IsCodeClsoe = second.IsCodeClsoe = true;
+
+            SpreadDesignerRibbonControl.SpreadRibbon ribbon = (SpreadDesignerRibbonControl.SpreadRibbon)Field(frame, "spreadRibbon1");
+            RibbonPanel panel = ribbon.ribbon1.Tabs.Single(t => t.Text == "视图").Panels.Single(p => p.Text == "窗口");
+            Action<string> click = text => typeof(RibbonItem).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(panel.Items.Cast<RibbonItem>().Single(i => i.Text == text), null);
+            click("关闭窗口");
+            Assert.True(second.IsDisposed);
+            click("层叠");
+            Assert.Equal(new Point(30, 30), first.Location);
             frame.Dispose();
         }
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -1233,6 +1234,8 @@ namespace ZenviLio.Pritatra
             BindFormClick(form.Controls, false);
             // Commands that check m_EngineerInfo for null stop working after a close.
             this.m_EngineerInfo = null;
+            // A closed window leaves the stack of docked windows.
+            m_WindowsMaxStack = new Stack<frmDataManage>(m_WindowsMaxStack.Where(f => f != form).Reverse());
             form.Dispose();
             if (m_PanelWindows.Controls.Count > 0)
             {

@@ -15,6 +15,8 @@ namespace ZenviLio.Pritatra.Business
         private Label m_lblTemplet;
         private TextBox m_txtNames;
         private NumericUpDown m_nudCount;
+        // 窗口打开时的名称，第一行为空时从它生成
+        private readonly string m_TableText;
 
         public frmNewTable(string caption, NewTableEventArgs e)
         {
@@ -26,7 +28,7 @@ namespace ZenviLio.Pritatra.Business
             this.m_txtNames.Multiline = true;
             this.m_txtNames.AcceptsReturn = true;
             this.m_txtNames.ScrollBars = ScrollBars.Vertical;
-            this.m_txtNames.Text = e.TableText;
+            this.m_txtNames.Text = this.m_TableText = e.TableText;
             Label labelCount = new Label { Location = new Point(12, this.btnOK.Top + 4), AutoSize = true, Text = "数量：" };
             this.m_nudCount = new NumericUpDown { Location = new Point(52, this.btnOK.Top + 1), Size = new Size(60, 21), Minimum = 1, Maximum = 100 };
             Button btnCreate = new Button { Location = new Point(120, this.btnOK.Top), Size = new Size(80, this.btnOK.Height), Text = "生成名称" };
@@ -56,11 +58,12 @@ namespace ZenviLio.Pritatra.Business
         public string[] TableNames { get; private set; }
 
         /// <summary>
-        /// 按第一行的名称生成指定数量的名称：“名称”之后是“名称(2)”“名称(3)”…；第一行已带“(n)”时从 n 往后编
+        /// 按第一行的名称生成指定数量的名称：“名称”之后是“名称(2)”“名称(3)”…；第一行已带“(n)”时从 n 往后编；第一行为空时从窗口打开时的名称生成
         /// </summary>
         private void btnCreate_Click(object sender, EventArgs e)
         {
             string first = this.m_txtNames.Lines.Length > 0 ? this.m_txtNames.Lines[0].Trim() : string.Empty;
+            if (first == string.Empty) first = this.m_TableText;
             Match m = Regex.Match(first, @"^(.*)\((\d+)\)$");
             string name = m.Success ? m.Groups[1].Value : first;
             int start = m.Success ? int.Parse(m.Groups[2].Value) : 1;

@@ -1222,8 +1222,8 @@ namespace ZenviLio.Pritatra.Business
                         TreeNode tnTemplet = listTempletTreeNode.Find(n => (n.Tag as TempletTable)?.TempletTableID ==
                                     UserFolderTemp.ParentFolderID);
                         // The folder's SortID is used as a zero-based insert index here, unlike
-                        // user tables, which use SortID minus one.
-                        tnTemplet.Nodes.Insert(UserFolderTemp.SortID, tn3);
+                        // user tables, which use SortID minus one. An index past the end appends.
+                        tnTemplet.Nodes.Insert(Math.Min(UserFolderTemp.SortID, tnTemplet.Nodes.Count), tn3);
                     }
                     catch(Exception ex)
                     {
