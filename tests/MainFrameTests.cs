@@ -32,16 +32,22 @@ namespace ZenviLio.Pritatra.Tests
             }
         }
 
-        [Fact]
-        public void OpensProjectByPathListsItAsRecentAndBacksItUpOnClose()
+        // 在临时目录新建工程，返回工程文件路径
+        private static string NewProject(string name, string number)
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
-            frmNewEngineer creator = new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB));
+            new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB)).CreateEngineer(name, number, dir,
+                string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
+            return Path.Combine(dir, name + ".jrzl");
+        }
+
+        [Fact]
+        public void OpensProjectByPathListsItAsRecentAndBacksItUpOnClose()
+        {
             //每次用新的工程名，输出目录中以前留下的备份不影响计数
-            string name = "主窗体工程" + Path.GetFileNameWithoutExtension(dir);
-            creator.CreateEngineer(name, "MF-1", dir, string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
-            string file = Path.Combine(dir, name + ".jrzl");
+            string name = "主窗体工程" + Path.GetFileNameWithoutExtension(Path.GetRandomFileName());
+            string file = NewProject(name, "MF-1");
 
             mainFrame frame = new mainFrame();
             frame.FilePath = file;
@@ -68,12 +74,8 @@ namespace ZenviLio.Pritatra.Tests
         [Fact]
         public void ClosedWindowLeavesTheLayoutCommands()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB)).CreateEngineer("窗口工程", "MF-2", dir,
-                string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
             mainFrame frame = new mainFrame();
-            frame.FilePath = Path.Combine(dir, "窗口工程.jrzl");
+            frame.FilePath = NewProject("窗口工程", "MF-2");
             frame.Show();
             PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
             frmDataManage first = (frmDataManage)Field(frame, "m_frmDataManage");
