@@ -85,6 +85,13 @@ namespace ZenviLio.Pritatra.Tests
                 names.Text = string.Empty;
                 Click(form, "btnCreate_Click");
                 Assert.Equal("土方开挖检验批(2)", names.Lines[0]);
+                // 数量框中接连输入的数量都按所显示的生成
+                NumericUpDown count = Field<NumericUpDown>(form, "m_nudCount");
+                count.Text = "12";
+                Click(form, "btnCreate_Click");
+                count.Text = "1";
+                Click(form, "btnCreate_Click");
+                Assert.Single(names.Lines);
 
                 names.Text = " 表一 \r\n\r\n   \r\n表二";
                 Click(form, "btnOK_Click");

@@ -30,7 +30,7 @@ namespace ZenviLio.Pritatra.Business
             this.m_txtNames.ScrollBars = ScrollBars.Vertical;
             this.m_txtNames.Text = this.m_TableText = e.TableText;
             Label labelCount = new Label { Location = new Point(12, this.btnOK.Top + 4), AutoSize = true, Text = "数量：" };
-            this.m_nudCount = new NumericUpDown { Location = new Point(52, this.btnOK.Top + 1), Size = new Size(60, 21), Minimum = 1, Maximum = 100 };
+            this.m_nudCount = new CountUpDown { Location = new Point(52, this.btnOK.Top + 1), Size = new Size(60, 21), Minimum = 1, Maximum = 100 };
             Button btnCreate = new Button { Location = new Point(120, this.btnOK.Top), Size = new Size(80, this.btnOK.Height), Text = "生成名称" };
             btnCreate.Click += new EventHandler(this.btnCreate_Click);
             this.panelCenter.Controls.AddRange(new Control[] { this.m_lblTemplet, label, this.m_txtNames, labelCount, this.m_nudCount, btnCreate });
@@ -73,6 +73,18 @@ namespace ZenviLio.Pritatra.Business
                 lines[i] = start + i == 1 ? name : string.Format("{0}({1})", name, start + i);
             }
             this.m_txtNames.Lines = lines;
+        }
+
+        /// <summary>
+        /// 数量框：更新文本后清除“正在设置文本”标志（Windows 设置文本时即清除）。Mono 在文本未变时留着它，用户接着输入的数量不被解析
+        /// </summary>
+        private class CountUpDown : NumericUpDown
+        {
+            protected override void UpdateEditText()
+            {
+                base.UpdateEditText();
+                this.ChangingText = false;
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
