@@ -29,8 +29,8 @@ namespace ZenviLio.Pritatra.Business
             this.cbShowRowHeaders = new System.Windows.Forms.CheckBox();
             this.cbShowColumnHeaders = new System.Windows.Forms.CheckBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.numPageTo = new System.Windows.Forms.NumericUpDown();
-            this.numPageFrom = new System.Windows.Forms.NumericUpDown();
+            this.numPageTo = new CountUpDown();
+            this.numPageFrom = new CountUpDown();
             this.label1 = new System.Windows.Forms.Label();
             this.rbRangeFromTo = new System.Windows.Forms.RadioButton();
             this.rbRangeCurrentPage = new System.Windows.Forms.RadioButton();
@@ -70,11 +70,11 @@ namespace ZenviLio.Pritatra.Business
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.groupBox8 = new System.Windows.Forms.GroupBox();
             this.label14 = new System.Windows.Forms.Label();
-            this.numPagesTall = new System.Windows.Forms.NumericUpDown();
-            this.numPagesWide = new System.Windows.Forms.NumericUpDown();
+            this.numPagesTall = new CountUpDown();
+            this.numPagesWide = new CountUpDown();
             this.label13 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
-            this.numZoomFactor = new System.Windows.Forms.NumericUpDown();
+            this.numZoomFactor = new CountUpDown();
             this.rbZoom2 = new System.Windows.Forms.RadioButton();
             this.rbZoom1 = new System.Windows.Forms.RadioButton();
             this.timerPrint = new System.Windows.Forms.Timer(this.components);

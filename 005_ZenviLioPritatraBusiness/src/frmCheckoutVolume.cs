@@ -21,7 +21,7 @@ namespace ZenviLio.Pritatra.Business
             for (int i = 0; i < captions.Length; i++)
             {
                 this.panelCenter.Controls.Add(new Label { Location = new Point(12, 18 + i * 30), Size = new Size(90, 16), Text = captions[i], TextAlign = ContentAlignment.MiddleRight });
-                this.m_Values[i] = new NumericUpDown { Location = new Point(106, 16 + i * 30), Size = new Size(140, 21), Maximum = 99999999 };
+                this.m_Values[i] = new CountUpDown { Location = new Point(106, 16 + i * 30), Size = new Size(140, 21), Maximum = 99999999 };
                 this.panelCenter.Controls.Add(this.m_Values[i]);
                 this.panelCenter.Controls.Add(new Label { Location = new Point(252, 18 + i * 30), AutoSize = true, Text = units[i] });
             }

@@ -75,18 +75,6 @@ namespace ZenviLio.Pritatra.Business
             this.m_txtNames.Lines = lines;
         }
 
-        /// <summary>
-        /// 数量框：更新文本后清除“正在设置文本”标志（Windows 设置文本时即清除）。Mono 在文本未变时留着它，用户接着输入的数量不被解析
-        /// </summary>
-        private class CountUpDown : NumericUpDown
-        {
-            protected override void UpdateEditText()
-            {
-                base.UpdateEditText();
-                this.ChangingText = false;
-            }
-        }
-
         private void btnOK_Click(object sender, EventArgs e)
         {
             List<string> names = new List<string>();

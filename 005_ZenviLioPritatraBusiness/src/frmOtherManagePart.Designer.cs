@@ -33,9 +33,9 @@ namespace ZenviLio.Pritatra.Business
             this.label4 = new System.Windows.Forms.Label();
             this.cbbFloorUpStyle = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.numFloorDownCount = new System.Windows.Forms.NumericUpDown();
+            this.numFloorDownCount = new CountUpDown();
             this.label2 = new System.Windows.Forms.Label();
-            this.numFloorUpCount = new System.Windows.Forms.NumericUpDown();
+            this.numFloorUpCount = new CountUpDown();
             this.label1 = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.dgvBuilding = new System.Windows.Forms.DataGridView();
@@ -54,7 +54,7 @@ namespace ZenviLio.Pritatra.Business
             this.label9 = new System.Windows.Forms.Label();
             this.cbbPartStyle = new System.Windows.Forms.ComboBox();
             this.label10 = new System.Windows.Forms.Label();
-            this.numBuildingCount = new System.Windows.Forms.NumericUpDown();
+            this.numBuildingCount = new CountUpDown();
             this.label11 = new System.Windows.Forms.Label();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.dgvConstruction = new System.Windows.Forms.DataGridView();

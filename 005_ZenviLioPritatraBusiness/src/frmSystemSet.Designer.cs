@@ -31,14 +31,14 @@ namespace ZenviLio.Pritatra.Business
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.label13 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
-            this.numEngineAutoSave = new System.Windows.Forms.NumericUpDown();
+            this.numEngineAutoSave = new CountUpDown();
             this.cbShowTMButton = new System.Windows.Forms.CheckBox();
             this.label11 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
-            this.numLatelyZLCount = new System.Windows.Forms.NumericUpDown();
+            this.numLatelyZLCount = new CountUpDown();
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.numEngineFileBackupCount = new System.Windows.Forms.NumericUpDown();
+            this.numEngineFileBackupCount = new CountUpDown();
             this.cbbDefaultPrinter = new System.Windows.Forms.ComboBox();
             this.label10 = new System.Windows.Forms.Label();
             this.tabSet = new System.Windows.Forms.TabControl();

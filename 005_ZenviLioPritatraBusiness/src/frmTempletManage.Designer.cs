@@ -575,7 +575,7 @@ namespace ZenviLio.Pritatra.Business
         private static void MarginBox(GroupBox box, out Label label, out NumericUpDown num, string text, int x, int y)
         {
             label = new Label { Text = text, Location = new Point(x, y + 4), AutoSize = true };
-            num = new NumericUpDown { Location = new Point(x + 24, y), Width = 70, Maximum = 100 };
+            num = new CountUpDown { Location = new Point(x + 24, y), Width = 70, Maximum = 100 };
             box.Controls.AddRange(new Control[] { label, num });
         }
 

@@ -60,13 +60,23 @@ namespace FarPoint.Win.Spread.Design
         }
     }
 
+    // 对话框的数字框：更新文本后清除“正在设置文本”标志（Windows 设置文本时即清除），否则 Mono 不解析接着输入的数字
+    internal class DialogUpDown : NumericUpDown
+    {
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
+    }
+
     // 单元格类型对话框：选择类型，确定后设到选区
     public class CellTypeDlgV3 : DesignDialog
     {
         private static readonly string[] s_Names = { "常规", "文本", "数字", "复选框", "日期", "图片", "插件" };
         private readonly FpSpread m_Spread;
         private readonly ComboBox m_Type = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
-        private readonly NumericUpDown m_Decimals = new NumericUpDown { Maximum = 15, Value = 2 };
+        private readonly NumericUpDown m_Decimals = new DialogUpDown { Maximum = 15, Value = 2 };
         public DesignerMain.CellTypeEnum celltype;
 
         public CellTypeDlgV3(FpSpread spread) : base("单元格类型")
@@ -127,7 +137,7 @@ namespace FarPoint.Win.Spread.Design
     {
         private readonly FpSpread m_Spread;
         private readonly ComboBox m_Kind = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
-        private readonly NumericUpDown m_Width = new NumericUpDown { Minimum = 1, Maximum = 5, Value = 1 };
+        private readonly NumericUpDown m_Width = new DialogUpDown { Minimum = 1, Maximum = 5, Value = 1 };
 
         public BorderDialog(FpSpread spread) : base("边框")
         {
