@@ -29,11 +29,10 @@ namespace ZenviLio.FpSpreadExt {
                         d.LineColor = spread.ActiveSheet.HorizontalGridLine.Color;
                         d.LineWidth = spread.ActiveSheet.HorizontalGridLine.Width;
                         spread.ActiveSheet.ActiveCell.CellType = d;
-                        // With three or four labels only the array's length is used; the labels
-                        // written are fixed strings, not the array's contents.
-                        d.SetText("产品", StringAlignment.Near, StringFormatFlags.NoClip);
-                        d.SetText("详情", StringAlignment.Center, StringFormatFlags.NoClip);
-                        d.SetText("日期", StringAlignment.Near, StringFormatFlags.NoClip);
+                        // With three or four labels the array's contents are written in order.
+                        d.SetText(TextArray[0], StringAlignment.Near, StringFormatFlags.NoClip);
+                        d.SetText(TextArray[1], StringAlignment.Center, StringFormatFlags.NoClip);
+                        d.SetText(TextArray[2], StringAlignment.Near, StringFormatFlags.NoClip);
                         // Padding is read by the region painters to offset labels from the cell
                         // edges and the lines.
                         spread.ActiveSheet.ActiveCell.CellPadding = new CellPadding(5);
@@ -43,10 +42,10 @@ namespace ZenviLio.FpSpreadExt {
                         d.LineColor = spread.ActiveSheet.HorizontalGridLine.Color;
                         d.LineWidth = spread.ActiveSheet.HorizontalGridLine.Width;
                         spread.ActiveSheet.ActiveCell.CellType = d;
-                        d.SetText("类别", StringAlignment.Center, StringFormatFlags.NoClip);
-                        d.SetText("产品", StringAlignment.Center, StringFormatFlags.NoClip);
-                        d.SetText("月", StringAlignment.Center, StringFormatFlags.NoClip);
-                        d.SetText("年", StringAlignment.Center, StringFormatFlags.NoWrap);
+                        d.SetText(TextArray[0], StringAlignment.Center, StringFormatFlags.NoClip);
+                        d.SetText(TextArray[1], StringAlignment.Center, StringFormatFlags.NoClip);
+                        d.SetText(TextArray[2], StringAlignment.Center, StringFormatFlags.NoClip);
+                        d.SetText(TextArray[3], StringAlignment.Center, StringFormatFlags.NoWrap);
                         spread.ActiveSheet.ActiveCell.CellPadding.Top = 5;
                         break;
                     default:
