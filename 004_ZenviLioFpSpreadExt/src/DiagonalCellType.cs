@@ -56,11 +56,17 @@ namespace ZenviLio.FpSpreadExt
         /// Writes edited lines back to the labels. Empty lines are dropped, so a line count
         /// different from the region count makes SetTextsCore ignore the whole edit.
         /// </summary>
+        public override bool StopEditing()
+        {
+            var result = base.StopEditing();
+            var array = m_editor.Text.Split(new string[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries);
+            m_cellType.SetTextsCore(array);
+            return result;
+        }
+
         public override void CancelEditing()
         {
             base.CancelEditing();
-            var array = m_editor.Text.Split(new string[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries);
-            m_cellType.SetTextsCore(array);
         }
 
         public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)

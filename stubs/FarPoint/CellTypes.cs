@@ -123,6 +123,11 @@ namespace FarPoint.Win.Spread.CellType
             }
         }
 
+        public virtual bool StopEditing()
+        {
+            return true;
+        }
+
         public virtual void CancelEditing()
         {
         }
