@@ -117,7 +117,8 @@ namespace ZenviLio.FpSpreadExt
             return array.ToArray();
         }
         /// <summary>
-        /// Replaces label texts in place, keeping each label's alignment and flags. A count that
+        /// Replaces label texts in place, keeping each existing label's alignment and flags, and
+        /// appends missing labels with default settings. A count that
         /// does not match the layout is silently ignored.
         /// </summary>
         public void SetTextsCore(string[] texts) {
@@ -128,7 +129,10 @@ namespace ZenviLio.FpSpreadExt
             }
 
             for(int i=0;i<texts.Length;i++){
-                m_TextList[i].Text = texts[i];
+                if (i < m_TextList.Count)
+                    m_TextList[i].Text = texts[i];
+                else
+                    SetText(texts[i]);
             }
         }
 
