@@ -491,10 +491,10 @@ namespace ZenviLio.Pritatra.Business
         {
             // Screen coordinates arrive packed in lParam: X in the low 16 bits, Y in the high 16
             // bits. HIWORD shifts arithmetically, so a negative Y on a monitor left of or above
-            // the primary keeps its sign; LOWORD does not sign-extend, so a negative X comes back
-            // as a large positive value.
-            int lParam = m.LParam.ToInt32();
-            Point point = new Point(LOWORD(lParam), HIWORD(lParam));
+            // the primary keeps its sign; LOWORD does not sign-extend, so X is cast to short to
+            // keep its sign.
+            int lParam = unchecked((int)m.LParam.ToInt64());
+            Point point = new Point(unchecked((short)LOWORD(lParam)), HIWORD(lParam));
             point = base.PointToClient(point);
             // Resize zones apply only when not maximized and CanResize is set; otherwise the whole
             // window reports HTCLIENT (1), so the system never starts a border drag or resize.
