@@ -236,7 +236,8 @@ namespace ZenviLio.Pritatra.Business
                 if (node.Nodes.Count <= 0) continue;
                 node.Collapse();
                 #region 显示行
-                Sheets[0].Rows[node.Index].Visible = true;
+                if (node.Parent == null)
+                    Sheets[0].Rows[tvct.TreeMode.IndexOf(node)].Visible = true;
                 #endregion
                 CollapseNodes(node, tvct);
             }
@@ -248,7 +249,7 @@ namespace ZenviLio.Pritatra.Business
             foreach (TreeNode node in tvct.TreeMode)
             {
                 #region 显示行
-                Sheets[0].Rows[node.Index].Visible = true;
+                Sheets[0].Rows[tvct.TreeMode.IndexOf(node)].Visible = true;
                 #endregion
                 if (node.Nodes.Count <= 0) continue;
                 node.ExpandAll();
