@@ -102,10 +102,6 @@ namespace ZenviLio.Pritatra.Business
                 // read.
                 if (!(!string.IsNullOrEmpty(partialText) && !string.IsNullOrEmpty(strongGrade) && !string.IsNullOrEmpty(testStrongValue)))
                 {
-                    this.PartialTextColumnIndex = 2;
-                    this.StrongGradeColumnIndex = 8;
-                    this.TestStrongValueColumnIndex  = 13;
-                    this.RunuptoSensitiveColumnIndex = 15;
                     MessageBox.Show("请确保 使用部位，设计强度等级，试件强度代表值 输入数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
                 }
