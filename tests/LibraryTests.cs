@@ -325,6 +325,14 @@ namespace ZenviLio.Pritatra.Tests
             gd.Change(new ChangeEventArgs(null, 7, 6));
             Assert.Equal("5.00", data.Cells[7, 5].Text);
             Assert.Equal("14.00", data.Cells[7, 8].Text);
+            //上升 1 mm 记为 -1.00；前一期没有高程时，本期的下沉量空着
+            data.Cells[8, 3].Value = 12.345;
+            data.Cells[8, 4].Value = 12.346;
+            data.Cells[8, 9].Value = 12.300;
+            gd.Change(new ChangeEventArgs(null, 8, 9));
+            Assert.Equal("-1.00", data.Cells[8, 5].Text);
+            Assert.Equal(string.Empty, data.Cells[8, 10].Text);
+            Assert.Equal("45.00", data.Cells[8, 11].Text);
             gd.ShowChartSingle();
             gd.ShowChartTotal();
             gd.RemoveSheet();

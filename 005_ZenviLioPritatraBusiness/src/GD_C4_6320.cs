@@ -234,7 +234,12 @@ namespace ZenviLio.Pritatra.Business
                 m_Spread.Sheets[1].Charts.Add(spreadChartTest);
             }
             // Charts[0] exists only when at least one point row was drawn.
-            int charttotalheight = charthigh * (int)m_Spread.Sheets[1].Charts[0].Size.Height;
+            if (charthigh == 0)
+            {
+                m_Spread.ActiveSheet = m_Spread.Sheets[1];
+                return;
+            }
+            int charttotalheight = (charthigh - 1) * ((int)m_Spread.Sheets[1].Charts[0].Size.Height + 20) + (int)m_Spread.Sheets[1].Charts[0].Size.Height;
             int charttotalwidth = (int)m_Spread.Sheets[1].Charts[0].Size.Width;
             float width = 0;
             // Cuts the sheet down to the first column whose running width passes the chart width,
@@ -750,7 +755,7 @@ namespace ZenviLio.Pritatra.Business
                     decimal Height2 = GetCell(e.Row, Height2_ColumnIndex);
                     decimal Height3 = GetCell(e.Row, Height3_ColumnIndex);
                     decimal Height4 = GetCell(e.Row, Height4_ColumnIndex);
-                    // Each result is written only when the later survey of its pair has a value.
+                    // Each result is written only when both surveys of its pair have a value.
                     // Otherwise the target cell keeps whatever it held before.
                     if (-1 != Height1)
                     {
@@ -758,19 +763,19 @@ namespace ZenviLio.Pritatra.Business
                         temp *= 1000;
                         SetValue(e.Row, Down1_ColumnIndex,temp);
                     }
-                    if (-1 != Height2)
+                    if (-1 != Height2 && -1 != Height1)
                     {
                         temp = Height1 - Height2;
                         temp *= 1000;
                         SetValue(e.Row, Down2_ColumnIndex, temp);
                     }
-                    if (-1 != Height3)
+                    if (-1 != Height3 && -1 != Height2)
                     {
                         temp = Height2 - Height3;
                         temp *= 1000;
                         SetValue(e.Row, Down3_ColumnIndex, temp);
                     }
-                    if (-1 != Height4)
+                    if (-1 != Height4 && -1 != Height3)
                     {
                         temp = Height3 - Height4;
                         temp *= 1000;
@@ -847,9 +852,8 @@ namespace ZenviLio.Pritatra.Business
         /// <param name="o"></param>
         private void SetValue(int r, int c, decimal o)
         {
-            // -1 is the value that means "clear this cell". ClearValue relies on this, so a real
-            // result of exactly -1.00 mm is also shown as blank.
-            if (o == -1 || o.ToString() == "非数字")
+            // decimal.MinValue is the value that means "clear this cell". ClearValue relies on this.
+            if (o == decimal.MinValue || o.ToString() == "非数字")
             {
                 m_Spread.ActiveSheet.Cells[r, c].Value = "";
                 return;
@@ -872,13 +876,13 @@ namespace ZenviLio.Pritatra.Business
         private void ClearValue(int rowindex)
         {
 
-            SetValue(rowindex, Down1_ColumnIndex, -1);
-            SetValue(rowindex, Down2_ColumnIndex, -1);
-            SetValue(rowindex, Down3_ColumnIndex, -1);
-            SetValue(rowindex, Down4_ColumnIndex, -1);
-            SetValue(rowindex, TotalDown1_ColumnIndex, -1);
-            SetValue(rowindex, TotalDown2_ColumnIndex, -1);
-            SetValue(rowindex, TotalDown3_ColumnIndex, -1);
+            SetValue(rowindex, Down1_ColumnIndex, decimal.MinValue);
+            SetValue(rowindex, Down2_ColumnIndex, decimal.MinValue);
+            SetValue(rowindex, Down3_ColumnIndex, decimal.MinValue);
+            SetValue(rowindex, Down4_ColumnIndex, decimal.MinValue);
+            SetValue(rowindex, TotalDown1_ColumnIndex, decimal.MinValue);
+            SetValue(rowindex, TotalDown2_ColumnIndex, decimal.MinValue);
+            SetValue(rowindex, TotalDown3_ColumnIndex, decimal.MinValue);
         }
         #endregion
     }
