@@ -260,9 +260,9 @@ namespace ZenviLio.Pritatra.Business
             {
                 if (n.Nodes.Count <= 0) continue;
                 n.Collapse();
-                // n.Index is the position among siblings, not the TreeMode row, so this targets
-                // the right row only for nodes whose sibling index matches their row.
-                Sheets[0].Rows[n.Index].Visible = true;
+                // The node's TreeMode index is its row; only top-level rows stay shown.
+                if (n.Parent == null)
+                    Sheets[0].Rows[tvct.TreeMode.IndexOf(n)].Visible = true;
                 CollapseNodes(n, tvct);
             }
         }
@@ -275,7 +275,7 @@ namespace ZenviLio.Pritatra.Business
             PigeonholeTreeViewCellType tvct = Sheets[0].Columns[0].CellType as PigeonholeTreeViewCellType;
             foreach (TreeNode n in tvct.TreeMode)
             {
-                Sheets[0].Rows[n.Index].Visible = true;
+                Sheets[0].Rows[tvct.TreeMode.IndexOf(n)].Visible = true;
                 if (n.Nodes.Count <= 0) continue;
                 n.ExpandAll();
                 ExpandNodes(n, tvct);
