@@ -215,6 +215,10 @@ namespace ZenviLio.Pritatra.Business
                     btnOK.Text = "正在打印…";
                 }
                 ApplyCurrentSetPrint(IsPreview);
+                if (m_PageRangeInvalid)
+                {
+                    return;
+                }
                 if (m_PrintInfo.PrintType == PrintType.All)
                 {
                     if (m_PrintInfo.Preview)
@@ -338,6 +342,8 @@ namespace ZenviLio.Pritatra.Business
             }
         }
 
+        private bool m_PageRangeInvalid = false;
+
         private void timerPrint_Tick(object sender, EventArgs e)
         {
             // The timer stops itself on the first tick, so the reset runs only once for each
@@ -349,21 +355,33 @@ namespace ZenviLio.Pritatra.Business
         }
 
         /// <summary>
-        /// Only the A3 entry builds a new PaperSize; picking any other name leaves
-        /// m_PrintInfo.PaperSize as it was, so the saved paper changes only when A3 is chosen.
+        /// The A3 entry builds a new PaperSize; any other name is looked up among the printer's
+        /// paper sizes, and m_PrintInfo.PaperSize stays as it was when no match is found.
         /// </summary>
         private void ApplyCurrentSetPrint(bool IsPreview)
         {
-            string Item = cbbPaperSize.SelectedItem.ToString();
+            m_PageRangeInvalid = false;
+            string Item = cbbPaperSize.SelectedItem == null ? "" : cbbPaperSize.SelectedItem.ToString();
             if (Item == "A3")
             {
                 m_PrintInfo.PaperSize = new PaperSize();
                 m_PrintInfo.PaperSize.RawKind = 170;
                 m_PrintInfo.PaperSize.PaperName = "A3";
-                // The height gets 420 mm and the width 297 mm, both turned into pixels by
-                // Function.MillimetersToPixels and rounded to whole numbers.
-                m_PrintInfo.PaperSize.Height = Convert.ToInt32(Function.MillimetersToPixels(420));
-                m_PrintInfo.PaperSize.Width = Convert.ToInt32(Function.MillimetersToPixels(297));
+                // The height gets 420 mm and the width 297 mm, both turned into hundredths of an
+                // inch by Function.MillimetersToInchP100 and rounded to whole numbers.
+                m_PrintInfo.PaperSize.Height = Convert.ToInt32(Function.MillimetersToInchP100(420));
+                m_PrintInfo.PaperSize.Width = Convert.ToInt32(Function.MillimetersToInchP100(297));
+            }
+            else if (document.PrinterSettings.IsValid)
+            {
+                foreach (PaperSize ps in document.PrinterSettings.PaperSizes)
+                {
+                    if (ps.PaperName == Item)
+                    {
+                        m_PrintInfo.PaperSize = ps;
+                        break;
+                    }
+                }
             }
 
             if (rbLandscape.Checked)
@@ -390,17 +408,19 @@ namespace ZenviLio.Pritatra.Business
                 m_PrintInfo.PrintType = PrintType.PageRange;
                 int start = 0, end = 0;
                 // An early return below leaves every later setting (margins, zoom, centering, page
-                // order, Preview) at its previous value, and the caller still goes on to print.
+                // order, Preview) at its previous value, and PrintSheet then stops without printing.
                 if (!int.TryParse(numPageFrom.Value.ToString(), out start) || start < 1)
                 {
                     MessageBox.Show(this, "页面范围错误", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     numPageFrom.Focus();
+                    m_PageRangeInvalid = true;
                     return;
                 }
                 if (!int.TryParse(numPageTo.Value.ToString(), out end) || end < 1)
                 {
                     MessageBox.Show(this, "页面范围错误", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     numPageTo.Focus();
+                    m_PageRangeInvalid = true;
                     return;
                 }
                 // PageStart and PageEnd are only written after both values pass the check, so a
@@ -637,10 +657,17 @@ namespace ZenviLio.Pritatra.Business
             {
                 return;
             }
-            //打印信息            
-            ApplyCurrentSetPrint(true);
-            //保存打印信息
-            m_Templet.UpdateSheetPrintInfo(m_PrintInfo);
+            try
+            {
+                //打印信息            
+                ApplyCurrentSetPrint(true);
+                //保存打印信息
+                m_Templet.UpdateSheetPrintInfo(m_PrintInfo);
+            }
+            catch (Exception ex)
+            {
+                Log.GetInstance().Error(ex);
+            }
         }
 
         private void rbRangeFromTo_CheckedChanged(object sender, EventArgs e)

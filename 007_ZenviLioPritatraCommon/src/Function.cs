@@ -324,14 +324,6 @@ namespace ZenviLio.Pritatra.Common
         }
 
         /// <summary>
-        /// 纸张尺寸（PaperSize 以百分之一英寸为单位）
-        /// </summary>
-        public static double MillimetersToPixels(double millimeters)
-        {
-            return MillimetersToInchP100(millimeters);
-        }
-
-        /// <summary>
         /// 毫米 → 屏幕像素（与行高、列宽比较）
         /// </summary>
         public static float MillimetersToPixels100(float millimeters, bool isWidth)
