@@ -184,11 +184,11 @@ namespace ZenviLio.Pritatra.Business
         /// </summary>
         public int NewSortID(string LibraryID, string TableTempletID)
         {
-            // LibraryID and TableTempletID are put into the SQL unquoted, so they must be numeric
-            // text. When no row matches, max() gives NULL, which comes back as an empty string, so
-            // the first record in a group gets 1.
-            string sql = string.Format("select max(SortID)+1 from UserTableInfo where LibraryID={0} and TempletTableID={1}", LibraryID, TableTempletID);
-            DataTable dt = m_IDBDatafile.Query(sql);
+            // LibraryID and TableTempletID are passed as parameters. When no row matches, max()
+            // gives NULL, which comes back as an empty string, so the first record in a group
+            // gets 1.
+            string sql = "select max(SortID)+1 from UserTableInfo where LibraryID=@LibraryID and TempletTableID=@TempletTableID";
+            DataTable dt = m_IDBDatafile.Query(sql, new SQLiteParameter("@LibraryID", LibraryID), new SQLiteParameter("@TempletTableID", TableTempletID));
             string sortid = dt.Rows[0][0].ToString();
             return sortid == "" ? 1 : Convert.ToInt32(sortid);
         }
