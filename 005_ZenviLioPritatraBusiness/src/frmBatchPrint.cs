@@ -199,14 +199,15 @@ namespace ZenviLio.Pritatra.Business
                 // top-level node, and only that copy is added to the TreeView.
                 if (!bIsgetParent)
                 {
-                    if (nodes != null)
+                    if (nodeOld != null)
                     {
                         TreeNode node3 = listMyTreeNode.Find(item => item.Name == nodeTree.Name);
                         if (node3 == null)
                         {
                             node3 = Function.CopyNode(nodeTree);
                             listMyTreeNode.Add(node3);
-                            node3.Nodes.Add(nodes);
+                            if (nodes == null) listMyTreeNode.Add(nodeOld);
+                            node3.Nodes.Add(nodeOld);
                             tree.Nodes.Add(node3);
                         }
                     }
