@@ -31,10 +31,10 @@ namespace ZenviLio.Pritatra.Business
             {
                 FormClick?.Invoke(this, new EventArgs());
             }
-            // 0xA2 with a wParam of 2 is a left button double-click on the caption bar; it is
+            // 0xA3 with a wParam of 2 is a left button double-click on the caption bar; it is
             // reported to the shell as a maximize request and not passed to the base handler, so
             // Windows does not maximize the form itself.
-            if (m.Msg == 0x00A2 && (int)m.WParam == 0x2)
+            if (m.Msg == 0x00A3 && (int)m.WParam == 0x2)
             {
                 WindowsMax();
             }
