@@ -316,10 +316,11 @@ namespace ZenviLio.Pritatra.Business
             }
             catch { }
 
-            // An empty selector leaves "~~" behind, and this removes both separators. With floor
-            // "1F", an empty section and component "Beam", the text "1F~~Beam~" becomes "1FBeam~"
-            // and then "1FBeam", so the two neighbours are joined with no separator.
-            text = text.Replace("~~", string.Empty);
+            // An empty selector leaves "~~" behind, and this collapses it to one separator. With
+            // floor "1F", an empty section and component "Beam", the text "1F~~Beam~" becomes
+            // "1F~Beam~" and then "1F~Beam".
+            while (text.Contains("~~"))
+                text = text.Replace("~~", "~");
             text = text.Trim(new char[] { '~' });
 
             // The first line goes in without a leading newline, so the text box never starts with
@@ -366,26 +367,25 @@ namespace ZenviLio.Pritatra.Business
             {
                 #region  构建
                 // An empty list gives SelectedIndex -1 and Count - 1 = -1, so it counts as "last".
-                // Setting index 0 on an empty list then throws, and the catch below swallows that,
-                // so the rest of the carry is skipped.
+                // An empty list is left unselected and the carry goes on to the next selector.
                 if (cbbConstruction.SelectedIndex == cbbConstruction.Items.Count - 1)
                 {
-                    cbbConstruction.SelectedIndex = 0;
+                    if (cbbConstruction.Items.Count > 0) cbbConstruction.SelectedIndex = 0;
 
                     //施工段
                     if (cbbBuildPart.SelectedIndex == cbbBuildPart.Items.Count - 1)
                     {
-                        cbbBuildPart.SelectedIndex = 0;
+                        if (cbbBuildPart.Items.Count > 0) cbbBuildPart.SelectedIndex = 0;
 
                         //楼层
                         if (cbbFloor.SelectedIndex == cbbFloor.Items.Count - 1)
                         {
-                            cbbFloor.SelectedIndex = 0;
+                            if (cbbFloor.Items.Count > 0) cbbFloor.SelectedIndex = 0;
 
                             //样式
                             if (cbbStyle.SelectedIndex == cbbStyle.Items.Count - 1)
                             {
-                                cbbStyle.SelectedIndex = 0;
+                                if (cbbStyle.Items.Count > 0) cbbStyle.SelectedIndex = 0;
                             }
                             else
                             {
