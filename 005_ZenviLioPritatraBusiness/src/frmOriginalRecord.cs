@@ -245,7 +245,7 @@ namespace ZenviLio.Pritatra.Business
             // branch. Sheets are always removed from the end.
             if (fpSpreadOR.Sheets.Count > pageCount)
             {
-                int removeCount = fpSpreadOR.Sheets.Count - pageCount;
+                int removeCount = fpSpreadOR.Sheets.Count - Math.Max(pageCount, 1);
                 for (int i = 0; i < removeCount; i++)
                 {
                     fpSpreadOR.Sheets.RemoveAt(fpSpreadOR.Sheets.Count - 1);
@@ -551,7 +551,7 @@ namespace ZenviLio.Pritatra.Business
                     //设计要求
                     tro.Notice = fpSpreadOR.Sheets[i].Cells[rowIndex, columnIndex].Text;
                     bool rlt = tro.Save();
-                    rowIndex = rowIndex + 1;
+                    rowIndex = rowIndex + fpSpreadOR.Sheets[i].Cells[rowIndex, columnIndex].RowSpan;
                 }
             }
         }
