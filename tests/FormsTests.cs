@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -12,7 +14,7 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 小窗体中作业所依赖的规则，经窗体自己的按钮处理代码执行：电子签名的添加、删除和选取，新建表格的名称
+    // 小窗体中作业所依赖的规则，经窗体自己的按钮处理代码执行：电子签名的添加、删除和选取，新建表格的名称，批量打印和资料归档列出的目录
     public class FormsTests
     {
         private static T Field<T>(object form, string name)
@@ -97,6 +99,33 @@ namespace ZenviLio.Pritatra.Tests
                 Click(form, "btnOK_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(new[] { "表一", "表二" }, form.TableNames);
+            }
+        }
+
+        // 批量打印和资料归档按所选表格复制目录：直接挂在顶层节点下的表格也连同顶层节点列出
+        [Fact]
+        public void BatchPrintAndArchiveListTablesUnderTheirFolders()
+        {
+            TreeNode top = new TreeNode("单位工程") { Name = "A" };
+            TreeNode table1 = top.Nodes.Add("T1", "表一", 4);
+            TreeNode table2 = top.Nodes.Add("F", "分部", 2).Nodes.Add("T2", "表二", 4);
+            List<TreeNode> tables = new List<TreeNode> { table1, table2 };
+            TreeView printTree = new TreeView(), archiveTree = new TreeView();
+            using (frmBatchPrint print = new frmBatchPrint(null, null, tables, UserRightType.Default))
+            {
+                // 打开时选“全部”，不按日期筛选
+                Field<RadioButton>(print, "rbAll").Checked = true;
+                print.SearchUserTable(tables, new List<TreeNode>(), printTree);
+            }
+            using (frmPigeonhole archive = new frmPigeonhole(null, null, tables, UserRightType.Default))
+            {
+                archive.SearchUserTable(tables, new List<TreeNode>(), archiveTree);
+            }
+            foreach (TreeView tree in new[] { printTree, archiveTree })
+            {
+                TreeNode copy = Assert.Single(tree.Nodes.Cast<TreeNode>());
+                Assert.Equal(new[] { "表一", "分部" }, copy.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("表二", copy.Nodes[1].Nodes[0].Text);
             }
         }
     }

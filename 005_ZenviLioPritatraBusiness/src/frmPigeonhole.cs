@@ -192,9 +192,9 @@ namespace ZenviLio.Pritatra.Business
 				// under a copy of the top ancestor.
 				if (!success)
 				{
-					// node2 is null when the starting node is a root or a direct child of one. In
-					// that case nothing is added.
-					if (node2 != null)
+					// parentNode is null only when the starting node is itself a root. In that case
+					// nothing is added.
+					if (parentNode != null)
 					{
 						TreeNode node = listMyTreeNode.Find((TreeNode n) => n.Name == nodeUserTable.Name);
 						// If a root with this Name already exists but none of the intermediate
@@ -203,7 +203,8 @@ namespace ZenviLio.Pritatra.Business
 						{
 							node = Function.CopyNode(nodeUserTable);
 							listMyTreeNode.Add(node);
-							node.Nodes.Add(node2);
+							listMyTreeNode.Add(parentNode);
+							node.Nodes.Add(parentNode);
 							tree.Nodes.Add(node);
 						}
 					}
