@@ -297,7 +297,17 @@ namespace ZenviLio.Pritatra.Tests
                 if (templet.TempletTableNO == "GDAQ2030301") continue;
                 FpSpread item = Open(templet);
                 item.Sheets[item.Sheets.Count - 1].Cells["100,GDAQ2030301_ItemScoreCell"].Value = templet.TempletTableNO == "GDAQ2030302" ? "80" : "90";
-                node.Nodes.Add(new TreeNode("第1张") { Checked = true, Tag = new UserTableInfo(null) { TableObject = Bytes(item), TableObjectFileType = TableObjectFileType.Spread } });
+                //第一张表还没有内容，跳过它，后面的表照样计分
+                node.Nodes.Add(new TreeNode("第1张") { Checked = true, Tag = new UserTableInfo(null) });
+                node.Nodes.Add(new TreeNode("第2张") { Checked = true, Tag = new UserTableInfo(null) { TableObject = Bytes(item), TableObjectFileType = TableObjectFileType.Spread } });
+            }
+            //其他几类（如临时用电）由多个模板合成：一个模板两张 100 分的表，平均 100 分，记 10 分
+            TreeNode other = folder.Nodes.Add("GDAQ2030304 施工用电检查评分表");
+            FpSpread otherItem = Open(Templets().First(t => t.TempletTableNO == "GDAQ2030302"));
+            otherItem.Sheets[otherItem.Sheets.Count - 1].Cells["100,GDAQ2030301_ItemScoreCell"].Value = "100";
+            for (int i = 0; i < 2; i++)
+            {
+                other.Nodes.Add(new TreeNode(string.Format("第{0}张", i + 1)) { Checked = true, Tag = new UserTableInfo(null) { TableObject = Bytes(otherItem), TableObjectFileType = TableObjectFileType.Spread } });
             }
             frmSafetyInspectionScore form = new frmSafetyInspectionScore(folder, summary);
             form.TotalItemScore(folder);
@@ -306,7 +316,8 @@ namespace ZenviLio.Pritatra.Tests
             int stat = sheet.Rows["8,GDAQ2030301,Stat"].Index, start = sheet.Columns["8,GDAQ2030301,SubStatStart"].Index;
             Assert.Equal("8", sheet.Cells[stat, start].Text);
             Assert.Equal("13.5", sheet.Cells[stat, start + 1].Text);
-            Assert.Equal("86", sheet.Cells[stat, sheet.Columns["8,GDAQ2030301,TotalStat"].Index].Text);
+            Assert.Equal("10", sheet.Cells[stat, start + 2].Text);
+            Assert.Equal("90", sheet.Cells[stat, sheet.Columns["8,GDAQ2030301,TotalStat"].Index].Text);
 
             // 沉降观测：高程改动后算出下沉量；生成单点和合成的沉降曲线图两张表
             FpSpread settle = Open(Templet("GD-C4-6320"));

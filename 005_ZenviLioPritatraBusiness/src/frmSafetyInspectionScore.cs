@@ -198,7 +198,7 @@ namespace ZenviLio.Pritatra.Business
                 float iCurrentScore = 0.0f;
                 List<float> scoreList = new List<float>();
                 // These three buckets collect the averages of several templates each, so their
-                // sums are divided by the number of forms counted. For example, averages of 80 and
+                // sums are divided by the number of templates counted. For example, averages of 80 and
                 // 90 give 170 / 2 = 85. The other buckets are fed by one template, so they are
                 // left as they are.
                 if (iPressureCount > 0) fPressureScore /= iPressureCount;
@@ -279,7 +279,7 @@ namespace ZenviLio.Pritatra.Business
                     continue;
                 }
                 UserTableInfo tableInfo = tempNode.Tag as UserTableInfo;
-                if (tableInfo == null || tableInfo.TableObject == null || tableInfo.TableObject == DBNull.Value) return;
+                if (tableInfo == null || tableInfo.TableObject == null || tableInfo.TableObject == DBNull.Value) continue;
                 if (tableInfo.TableObject != null)
                 {
                     // The form streams are shared with the preview, so they are rewound before
@@ -303,7 +303,6 @@ namespace ZenviLio.Pritatra.Business
                     {
                         // A form counts once its score cell exists, even if the text does not
                         // parse. An unparsable score then pulls the average down as 0.
-                        iTempCount = iTempCount + 1;
                         iTicketCount = iTicketCount + 1;
                         string currentScoreString = cell.Text;
                         float currentFloatScore = 0.0f;
@@ -325,6 +324,7 @@ namespace ZenviLio.Pritatra.Business
                 // forms scoring 70 and 90 add 80. When nothing is counted, Score is left
                 // unchanged.
                 Score += currentScore / iTicketCount;
+                iTempCount = iTempCount + 1;
             }
         }
 
