@@ -425,6 +425,8 @@ namespace ZenviLio.Pritatra.Business
                 int ResultRow = m_GDC1335_ResultStartRowIndex;
                 foreach (MortarData Strong in StrongParts)
                 {
+                    if (ProjectRow > m_GDC1335_ProjectEndRowIndex || ResultRow > m_GDC1335_ResultEndRowIndex)
+                        break;
                     List<MortarData> strongs = MortarDataList.FindAll(c => c.StrongGrade == Strong.StrongGrade && c.PartialText == Strong.PartialText);
                     decimal fmk = 0M;
                     if (strongs.Count > 0 && decimal.TryParse(Strong.StrongGrade.ToLower().Replace("m", string.Empty), out fmk))
@@ -633,6 +635,8 @@ namespace ZenviLio.Pritatra.Business
                 int ResultRow = m_GDC1334_ResultStartRowIndex;
                 foreach (ConcreteData data in StrongParts)
                 {
+                    if (ProjectRow > m_GDC1334_ProjectEndRowIndex || ResultRow > m_GDC1334_ResultEndRowIndex)
+                        break;
                     List<ConcreteData> strongs = ConcreteDataList.FindAll(c => c.StrongGrade == data.StrongGrade && c.PartialText == data.PartialText);
                     decimal fcuk = 0M;
                     string sfcs = data.StrongGrade.ToLower().Replace("c", string.Empty);
