@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using ZenviLio.Pritatra.Data;
@@ -48,6 +49,7 @@ namespace ZenviLio.Pritatra.Business
         {
             // The table is emptied first, so the saved list always replaces what was stored rather
             // than merging with it.
+            DataTable oldStyles = m_IDBLocalfile.Query("select * from LocalPartStyle");
             m_IDBLocalfile.ExecuteSql("delete from LocalPartStyle");
             int index = 1;
             bool success = true;
@@ -62,12 +64,13 @@ namespace ZenviLio.Pritatra.Business
                 string sql = string.Format("insert into LocalPartStyle values('{0}','{1}',{2})", Guid.NewGuid().ToString(), (c.Text ?? string.Empty).Replace("'", "''"), index);
                 success = success && m_IDBLocalfile.ExecuteSql(sql) > 0;
             }
-            // On any failed insert the table is emptied again and the on-screen list is cleared,
-            // leaving no saved styles.
+            // On any failed insert the table is emptied again, the previously stored rows are put
+            // back and the on-screen list is kept.
             if (!success)
             {
                 m_IDBLocalfile.ExecuteSql("delete from LocalPartStyle");
-                panelStyle.Controls.Clear();
+                foreach (DataRow r in oldStyles.Rows)
+                    m_IDBLocalfile.ExecuteSql("insert into LocalPartStyle values(@PartStyleID,@Text,@Sort)", new SQLiteParameter("@PartStyleID", r[0]), new SQLiteParameter("@Text", r[1]), new SQLiteParameter("@Sort", r[2]));
                 MessageBox.Show(this, "部位样式编辑失败，请稍后再试.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             }
             else
@@ -184,17 +187,16 @@ namespace ZenviLio.Pritatra.Business
                         // The prefix is everything before the first occurrence of the part name,
                         // e.g. "A楼层B" gives prefix "A" and suffix "B" (length 4 - 1 - 2 = 1).
                         int index = styles[i].IndexOf(c);
-                        // A prefix or suffix box whose piece has no prefix or suffix is left
-                        // unchanged, so text from a previously checked style stays in it.
-                        if (pft != null && index > 0)
+                        // A prefix or suffix box whose piece has no prefix or suffix is emptied.
+                        if (pft != null)
                         {
-                            pft.Text = styles[i].Substring(0, index);
+                            pft.Text = index > 0 ? styles[i].Substring(0, index) : string.Empty;
                         }
                         Control psf = panelCenter.Controls["txtPostfix" + (i + 1).ToString()];
                         int lenght = styles[i].Length - styles[i].IndexOf(c) - c.Length;
-                        if (psf != null && lenght > 0)
+                        if (psf != null)
                         {
-                            psf.Text = styles[i].Substring(styles[i].IndexOf(c) + c.Length,lenght);
+                            psf.Text = lenght > 0 ? styles[i].Substring(styles[i].IndexOf(c) + c.Length,lenght) : string.Empty;
                         }
                     }
                 }
