@@ -249,7 +249,7 @@ namespace ZenviLio.Pritatra.Business
         {
             FolderBrowserDialog folder = new FolderBrowserDialog();
             // Browsing starts at the desktop and cannot go above it.
-            folder.RootFolder = Environment.SpecialFolder.DesktopDirectory;
+            folder.RootFolder = Environment.SpecialFolder.Desktop;
             if (folder.ShowDialog(this) == DialogResult.OK)
             {
                 textbox.Text = folder.SelectedPath;
