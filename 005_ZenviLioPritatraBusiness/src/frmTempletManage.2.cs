@@ -339,8 +339,10 @@ namespace ZenviLio.Pritatra.Business
                 table.TableObject = Function.Compress(Function.File2ByteArray(filePath));
                 table.IsCompress = true;
                 // The extension without its dot must equal a TableObjectFileType member name, case
-                // included, or Enum.Parse throws and the rest of the import stops.
-                table.TableObjectFileType = (TableObjectFileType)Enum.Parse(typeof(TableObjectFileType), Path.GetExtension(filePath).TrimStart(new char[] { '.' }));
+                // ignored, or the file is skipped.
+                TableObjectFileType fileType;
+                if (!Enum.TryParse(Path.GetExtension(filePath).TrimStart(new char[] { '.' }), true, out fileType)) continue;
+                table.TableObjectFileType = fileType;
                 table.CheckoutBindTableID = string.Empty;
                 table.IsStat = false;
                 table.SheetPrintInfo.PaperType = PaperSizeType.A4;
