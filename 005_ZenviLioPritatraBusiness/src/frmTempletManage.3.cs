@@ -582,14 +582,9 @@ namespace ZenviLio.Pritatra.Business
                 // Printable height is the paper height less the top and bottom margins, in
                 // millimetres; A4 portrait with 20 mm top and 20 mm bottom passes 297 - 20 - 20 =
                 // 257 to Function.MillimetersToPixels100, and row heights are compared against
-                // that result.
+                // that result. In landscape ShowPrint has already swapped the paper sizes, so the
+                // same extent applies.
                 float paperheight = Function.MillimetersToPixels100(m_Paper_Height - m_Templet.SheetPrintInfo.PrintTop - m_Templet.SheetPrintInfo.PrintBottom, false);
-                if (fpSpreadTemplet.ActiveSheet.PrintInfo.Orientation == PrintOrientation.Landscape)
-                {
-                    // In landscape the extent is taken from m_Paper_Width less the left and right
-                    // margins, with true as the second argument instead of false.
-                    paperheight = Function.MillimetersToPixels100(m_Paper_Width - m_Templet.SheetPrintInfo.PrintLeft - m_Templet.SheetPrintInfo.PrintRight, true);
-                }
                 float totalheight = 0;
                 // Row heights are summed from the top, and only the first row whose running total
                 // exceeds paperheight is marked red and tagged "isstartred". Rows after it are
