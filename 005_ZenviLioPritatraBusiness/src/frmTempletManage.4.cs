@@ -124,7 +124,7 @@ namespace ZenviLio.Pritatra.Business
         {
             // The list is emptied before the checks, so an unusable selection leaves it empty.
             lvDictOriginalRecord.Items.Clear();
-            if (tvTemplet.SelectedNode.Tag == null) return;
+            if (tvTemplet.SelectedNode == null || tvTemplet.SelectedNode.Tag == null) return;
             TempletTable templet = tvTemplet.SelectedNode.Tag as TempletTable;
             if (templet == null || templet.TableObject == null || templet.TableObject == DBNull.Value) return;
 
@@ -667,12 +667,17 @@ namespace ZenviLio.Pritatra.Business
 
                 bool bReturn = table.UpdateTableObject();
                 File.Delete(fileName);
+                if (!bReturn)
+                {
+                    MessageBox.Show(this, "模板保存失败，请稍候再试.", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             catch (Exception err)
             {
-                // Any exception, including one from the save above, is only written to the
-                // console. The user sees no message.
+                // Any exception, including one from the save above, is written to the
+                // console and shown to the user.
                 Console.Write(err.Message);
+                MessageBox.Show(this, err.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
