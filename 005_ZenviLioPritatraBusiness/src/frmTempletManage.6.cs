@@ -124,10 +124,10 @@ namespace ZenviLio.Pritatra.Business
 				int lastNonEmptyColumn = Math.Max(sheet.GetLastNonEmptyColumn(NonEmptyItemFlag.Data), sheet.GetLastNonEmptyColumn(NonEmptyItemFlag.Style));
 				string txtCell = string.Empty;
 				string txtNoSpace = string.Empty;
-				for (int row = 0; row < lastNonEmptyRow; row++)
+				for (int row = 0; row <= lastNonEmptyRow; row++)
 				{
 					int col = 0;
-					while (col < lastNonEmptyColumn)
+					while (col <= lastNonEmptyColumn)
 					{
 						// Line breaks and trailing ASCII colons are removed so that "施工单位:"
 						// matches the exact label "施工单位".

@@ -2950,15 +2950,14 @@ namespace ZenviLio.Pritatra.Business
                         // in the other sheets take example values.
                         if (this.ExcelGrid.fpSpread.Sheets[i].SheetName == "报验表") continue;
                         // The scan limit is the larger of the last data and last style row or
-                        // column. The loop uses < on those indexes, so the last row and column
-                        // themselves are not visited.
+                        // column, both included.
                         int iN = Math.Max(this.ExcelGrid.fpSpread.Sheets[i].GetLastNonEmptyRow(NonEmptyItemFlag.Data),
                             this.ExcelGrid.fpSpread.Sheets[i].GetLastNonEmptyRow(NonEmptyItemFlag.Style));
                         int ij = Math.Max(this.ExcelGrid.fpSpread.Sheets[i].GetLastNonEmptyColumn(NonEmptyItemFlag.Data),
                             this.ExcelGrid.fpSpread.Sheets[i].GetLastNonEmptyColumn(NonEmptyItemFlag.Style));
-                        for (int j = 0; j < iN; j++)
+                        for (int j = 0; j <= iN; j++)
                         {
-                            for (int k = 0; k < ij; k++)
+                            for (int k = 0; k <= ij; k++)
                             {
                                 cell = this.ExcelGrid.fpSpread.Sheets[i].Cells[j, k];
                                 if (cell.Text.Trim() == string.Empty || cell.Text.Trim() == "年  月  日")
