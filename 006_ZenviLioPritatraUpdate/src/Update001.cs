@@ -30,6 +30,8 @@ namespace ZenviLio.Pritatra.Update
                 // Must run before SetVersion, since the version column does not exist in
                 // LocalSystemSet until this rebuild.
                 AddFieldSoftwartVer2LocalSystemSet();
+                // SetVersion needs a row in LocalSystemSet to write the version into.
+                m_IDBLocafile.ExecuteSql("INSERT INTO LocalSystemSet(SoftwartVer) SELECT NULL WHERE NOT EXISTS (SELECT 1 FROM LocalSystemSet);");
                 SetVersion("0.01");
             }
         }
