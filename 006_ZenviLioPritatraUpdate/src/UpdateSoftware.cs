@@ -120,6 +120,7 @@ namespace ZenviLio.Pritatra.Update
                 Uri uri = new Uri(WebDirectory);
 
                 reqFTP = (FtpWebRequest)FtpWebRequest.Create(uri);
+                reqFTP.Credentials = new NetworkCredential();
                 reqFTP.Credentials.GetCredential(uri, "user").UserName = "ftpuser";
                 reqFTP.Method = WebRequestMethods.Ftp.ListDirectory;
                 FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
@@ -146,7 +147,7 @@ namespace ZenviLio.Pritatra.Update
                 if (item.StartsWith("ver="))
                 {
                     verLast = Function.GetAfterFirstCharString(item, "=");
-                    loccheck.IsUpdate = Convert.ToDecimal(verLast.Replace(".", "")) > Convert.ToDecimal(verloc.Replace(".", ""));
+                    loccheck.IsUpdate = CompareVersion(verLast, verloc) > 0;
                     if (!loccheck.IsUpdate)
                     {
                         break;
@@ -174,6 +175,19 @@ namespace ZenviLio.Pritatra.Update
                 }
             }
             return loccheck;
+        }
+
+        private static int CompareVersion(string a, string b)
+        {
+            string[] pa = a.Split('.');
+            string[] pb = b.Split('.');
+            for (int i = 0; i < Math.Max(pa.Length, pb.Length); i++)
+            {
+                decimal x = i < pa.Length ? Convert.ToDecimal(pa[i]) : 0;
+                decimal y = i < pb.Length ? Convert.ToDecimal(pb[i]) : 0;
+                if (x != y) return x.CompareTo(y);
+            }
+            return 0;
         }
 
         public void WebUpdate()
