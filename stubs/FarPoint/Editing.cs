@@ -109,7 +109,7 @@ namespace FarPoint.Win.Spread
             }
             string text = ed.Text;
             bool focused = ed.ContainsFocus;
-            // 单元格类型在编辑结束时收尾：提交时 StopEditing（004 的斜线类型在此把各行写回标签），取消时 CancelEditing
+            // 单元格类型在编辑结束时收尾：提交时 StopEditing（ZenviLio.FpSpreadExt 的斜线类型在此把各行写回标签），取消时 CancelEditing
             if (commit)
             {
                 m_EditType.StopEditing();
