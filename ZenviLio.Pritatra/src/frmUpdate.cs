@@ -51,16 +51,16 @@ namespace ZenviLio.Pritatra
             labelSpeed.Text = string.Empty;
             labelLatesVer.Text = string.Empty;
             labelDate.Text = string.Empty;
-            this.btnCancel.Anchor = (System.Windows.Forms.AnchorStyles)AnchorStyles.Right | AnchorStyles.Bottom;
-            this.btnOK.Anchor = (System.Windows.Forms.AnchorStyles)AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnCancel.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnOK.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
         }
 
         public frmUpdate(CheckUpdateInfo UpdateInfo, MainPro mainPro, bool Manual)
         {
             InitializeComponent();
 
-            this.btnCancel.Anchor = (System.Windows.Forms.AnchorStyles)AnchorStyles.Right | AnchorStyles.Bottom;
-            this.btnOK.Anchor = (System.Windows.Forms.AnchorStyles)AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnCancel.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnOK.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
 
             m_CheckUpdateInfo = UpdateInfo;
             m_MainPro = mainPro;

@@ -33,8 +33,8 @@ namespace ZenviLio.Pritatra
             this.FormText = string.Format("{0} - 登录",m_MainPro.SoftwareName);
             this.ShowButtons(false, false, false, true);
             this.CanResize = true;
-            this.btnOK.Anchor = (System.Windows.Forms.AnchorStyles)AnchorStyles.Right | AnchorStyles.Bottom;
-            this.btnCancel.Anchor = (System.Windows.Forms.AnchorStyles)AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnOK.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
+            this.btnCancel.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
         }
 
         /// <summary>
