@@ -214,8 +214,7 @@ namespace ZenviLio.Pritatra.Business
                 {
                     btnOK.Text = "正在打印…";
                 }
-                ApplyCurrentSetPrint(IsPreview);
-                if (m_PageRangeInvalid)
+                if (!ApplyCurrentSetPrint(IsPreview))
                 {
                     return;
                 }
@@ -342,8 +341,6 @@ namespace ZenviLio.Pritatra.Business
             }
         }
 
-        private bool m_PageRangeInvalid = false;
-
         private void timerPrint_Tick(object sender, EventArgs e)
         {
             // The timer stops itself on the first tick, so the reset runs only once for each
@@ -357,10 +354,10 @@ namespace ZenviLio.Pritatra.Business
         /// <summary>
         /// The A3 entry builds a new PaperSize; any other name is looked up among the printer's
         /// paper sizes, and m_PrintInfo.PaperSize stays as it was when no match is found.
+        /// Returns false when the page range is rejected.
         /// </summary>
-        private void ApplyCurrentSetPrint(bool IsPreview)
+        private bool ApplyCurrentSetPrint(bool IsPreview)
         {
-            m_PageRangeInvalid = false;
             string Item = cbbPaperSize.SelectedItem == null ? "" : cbbPaperSize.SelectedItem.ToString();
             if (Item == "A3")
             {
@@ -413,15 +410,13 @@ namespace ZenviLio.Pritatra.Business
                 {
                     MessageBox.Show(this, "页面范围错误", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     numPageFrom.Focus();
-                    m_PageRangeInvalid = true;
-                    return;
+                    return false;
                 }
                 if (!int.TryParse(numPageTo.Value.ToString(), out end) || end < 1)
                 {
                     MessageBox.Show(this, "页面范围错误", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     numPageTo.Focus();
-                    m_PageRangeInvalid = true;
-                    return;
+                    return false;
                 }
                 // PageStart and PageEnd are only written after both values pass the check, so a
                 // rejected range keeps the previous saved range.
@@ -542,6 +537,7 @@ namespace ZenviLio.Pritatra.Business
             PrintPreviewDialog dialog = new PrintPreviewDialog();
             Form f = dialog as Form;
             f.WindowState = FormWindowState.Maximized;
+            return true;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
