@@ -64,11 +64,6 @@ namespace ZenviLio.FpSpreadExt
             return result;
         }
 
-        public override void CancelEditing()
-        {
-            base.CancelEditing();
-        }
-
         public override Control GetEditorControl(Control parent, FarPoint.Win.Spread.Appearance appearance, float zoomFactor)
         {
             return m_editor;
