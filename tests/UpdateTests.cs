@@ -1,7 +1,9 @@
 using System.Net;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 using ZenviLio.Pritatra.Common;
 using ZenviLio.Pritatra.Data;
@@ -86,6 +88,26 @@ namespace ZenviLio.Pritatra.Tests
             bool online;
             Check(null, out online);
             Assert.False(online);
+        }
+
+        //主窗体把同一个升级对象交给每个新的手动升级对话框：关闭的对话框不再接收以后的检查结果
+        [Fact]
+        public void ClosedUpdateDialogLeavesTheNetworkCheck()
+        {
+            UpdateSoftware software = new UpdateSoftware(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB));
+            software.mainPro = new MainPro();
+            software.mainPro.UpdateUrl = string.Format("http://127.0.0.1:{0}/", FreePort());
+            FieldInfo handlers = typeof(UpdateSoftware).GetField("NetworkStateJudged", BindingFlags.Instance | BindingFlags.NonPublic);
+            frmUpdate dialog = new frmUpdate(software, true);
+            dialog.Show();
+            for (int i = 0; i < 500 && handlers.GetValue(software) == null; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.NotNull(handlers.GetValue(software));
+            dialog.Close();
+            Assert.Null(handlers.GetValue(software));
         }
     }
 }

@@ -321,6 +321,14 @@ namespace ZenviLio.Pritatra
             this.DialogResult = DialogResult.Cancel;
         }
 
+        private void frmUpdate_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (m_UpdateSoftware != null)
+            {
+                m_UpdateSoftware.NetworkStateJudged -= this.UpdateSoftwareNetworkStateJudged;
+            }
+        }
+
         #region Windows 窗体设计器生成的代码
         /// <summary>
         /// Clean up any resources being used.
@@ -510,6 +518,7 @@ namespace ZenviLio.Pritatra
             this.ShowButtonOK = true;
             this.Text = "frmUpdate";
             this.Load += new System.EventHandler(this.frmUpdate_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmUpdate_FormClosed);
             this.Controls.SetChildIndex(this.panelCenter, 0);
             this.panelCenter.ResumeLayout(false);
             this.panelProcess.ResumeLayout(false);
