@@ -197,6 +197,35 @@ namespace ZenviLio.Pritatra.Tests
             }
         }
 
+        // 原始记录：“设计要求”格合并两行时，生成、保存、重新打开都按这一跨度下移，再次保存时五项都在
+        [Fact]
+        public void OriginalRecordKeepsEveryItemBelowAMergedRow()
+        {
+            SQLite project = CopyOfNewProject();
+            TempletTable record = Templet("GD-C5-902");
+            FpSpread template = Open(record);
+            SheetView sheet = template.Sheets[0];
+            int row = -1, column = -1;
+            Function.GetIndexByCellText(sheet, "序号", ref row, ref column);
+            for (int i = 0; i < 7; i++) column += sheet.Cells[row + 1, column].ColumnSpan;
+            sheet.AddSpanCell(row + 4, column, 2, sheet.Cells[row + 4, column].ColumnSpan);
+            record.TableObject = Bytes(template);
+            UserTableInfo table = new UserTableInfo(project);
+            for (int i = 0; i < 2; i++)
+            {
+                using (frmOriginalRecord form = new frmOriginalRecord(project, new SQLite(DataBaseType.LOCDB), Library, record, new TempletTable(Library, "19"), table))
+                {
+                    form.EnginInfo = new EngineerInfo(project);
+                    form.Show();
+                    //第一次打开时生成，第二次打开后不改动就关闭
+                    if (i == 0) typeof(frmOriginalRecord).GetMethod("tsbOriginalRecord_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.Close();
+                }
+            }
+            DataTable rows = project.Query("select SortID from OriginalRecord where UserTableInfoID='" + table.UserTableInfoID + "' order by SortID");
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
         private static SQLite CopyOfNewProject()
         {
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jrzl");
@@ -227,14 +256,14 @@ namespace ZenviLio.Pritatra.Tests
         }
 
         // 汇总计算窗口：IsStartStat 读出各行列，勾选全部数据后按“确定”写入汇总表
-        private static SheetView CountScope(FpSpread spread, string tableNO, SQLite project)
+        private static SheetView CountScope(FpSpread spread, string tableNO, SQLite project, int itemCount = 2)
         {
             frmSetCountScope form = new frmSetCountScope(spread, project, Library);
             form.SetTableNO(tableNO);
             form.IsStartStat();
             TreeView tree = (TreeView)typeof(frmSetCountScope).GetField("tvCope", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             Assert.Single(tree.Nodes);
-            Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+            Assert.Equal(itemCount, tree.Nodes[0].Nodes.Count);
             tree.Nodes[0].Checked = true;
             foreach (TreeNode node in tree.Nodes[0].Nodes) node.Checked = true;
             typeof(frmSetCountScope).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
@@ -283,6 +312,29 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Equal("2", c335.Cells[5, 4].Text);
             Assert.Equal("M7.5", c335.Cells[11, 0].Text);
             Assert.Equal("评定为合格", c335.Cells[11, 7].Text);
+        }
+
+        // 按等级汇总（默认方式）：等级多于结论行时只写放得下的，结论块下面的统计日期行不动
+        [Fact]
+        public void CountScopeByGradeStopsAtTheEndOfItsBlock()
+        {
+            SQLite project = CopyOfNewProject();
+            foreach (string no in new[] { "GD-C1-331", "GD-C1-333" })
+            {
+                TempletTable templet = Templet(no);
+                FpSpread spread = Open(templet);
+                for (int i = 0; i < 5; i++)
+                {
+                    Fill(spread.Sheets[0], 7 + i, "一层柱", (no == "GD-C1-331" ? "C" : "M") + (20 + 5 * i), 40.0);
+                }
+                SaveAsUserTable(project, templet, spread, no);
+            }
+            foreach (string no in new[] { "GD-C1-334", "GD-C1-335" })
+            {
+                SheetView sheet = CountScope(Open(Templet(no)), no, project, 5);
+                Assert.Equal(no == "GD-C1-334" ? "C35" : "M35", sheet.Cells[14, 0].Text);
+                Assert.Equal("统计日期", sheet.Cells[15, 0].Text);
+            }
         }
 
         [Fact]
@@ -352,7 +404,7 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Single(settle.Sheets[2].Charts);
         }
 
-        // 导入模板库：文件夹中的 .xls 和 .xlsx 文件都入库（Windows 上 *.xls 也匹配 .xlsx）
+        // 导入模板库：文件夹中的 .xls 和 .xlsx 文件都入库，扩展名不分大小写（Windows 上 *.xls 也匹配 .xlsx）
         [Fact]
         public void LibraryImportTakesXlsAndXlsxFiles()
         {
@@ -360,6 +412,8 @@ namespace ZenviLio.Pritatra.Tests
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(Path.Combine(dir, "甲.xls"), new byte[] { 1 });
             File.WriteAllBytes(Path.Combine(dir, "乙.xlsx"), new byte[] { 2 });
+            File.WriteAllBytes(Path.Combine(dir, "丙.XLS"), new byte[] { 3 });
+            File.WriteAllBytes(Path.Combine(dir, "丁.XLSX"), new byte[] { 4 });
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".jrzl");
             File.Copy(Function.GetRunPath("工程管理\\Library.jrzl"), file);
             SQLite library = new SQLite(DataBaseType.Datafile, file);
@@ -368,8 +422,8 @@ namespace ZenviLio.Pritatra.Tests
                 TreeNode root = new TreeNode { Tag = new TempletTable(library) { TempletTableID = "200", LibraryID = "16" } };
                 typeof(frmTempletManage).GetMethod("SearchTemplet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new DirectoryInfo(dir), root, "16", 200 });
             }
-            DataTable rows = library.Query("select TempletTableName, TempletTableObjectFileType from TempletTable where LibraryID=16 order by TempletTableObjectFileType");
-            Assert.Equal(new[] { "甲:1", "乙:2" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            DataTable rows = library.Query("select TempletTableName, TempletTableObjectFileType from TempletTable where LibraryID=16 order by TempletTableObjectFileType, TempletTableName");
+            Assert.Equal(new[] { "丙:1", "甲:1", "丁:2", "乙:2" }, rows.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
         }
     }
 }

@@ -478,7 +478,7 @@ namespace ZenviLio.Pritatra.Business
                 // height is.
                 fpSpreadOR.Sheets[sheetIndex].Rows[rowIndex].Height = 85;
                 sort++;
-                rowIndex = rowIndex + 1;
+                rowIndex = rowIndex + fpSpreadOR.Sheets[sheetIndex].Cells[rowIndex, columnIndex].RowSpan;
 
                 cursort++;
             }

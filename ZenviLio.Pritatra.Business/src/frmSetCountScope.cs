@@ -360,6 +360,8 @@ namespace ZenviLio.Pritatra.Business
                 int ResultRow = m_GDC1335_ResultStartRowIndex;
                 for (int j = 0; j < Strongs.Count; j++)
                 {
+                    if (ProjectRow > m_GDC1335_ProjectEndRowIndex || ResultRow > m_GDC1335_ResultEndRowIndex)
+                        break;
                     List<MortarData> strongs = MortarDataList.FindAll(c => c.StrongGrade == Strongs[j]);
                     decimal fmk = 0M;
                     // Same parsing as the concrete branch, with "m" removed instead. For example,
@@ -508,6 +510,8 @@ namespace ZenviLio.Pritatra.Business
                 int ResultRow = m_GDC1334_ResultStartRowIndex;
                 foreach (string S in Strongs)
                 {
+                    if (ProjectRow > m_GDC1334_ProjectEndRowIndex || ResultRow > m_GDC1334_ResultEndRowIndex)
+                        break;
                     List<ConcreteData> strongs = ConcreteDataList.FindAll(c => c.StrongGrade == S);
                     decimal fcuk = 0M;
                     string sfcs = S.ToLower().Replace("c", string.Empty);

@@ -292,7 +292,7 @@ namespace ZenviLio.Pritatra.Business
                 }
             }
             //列出选择文件夹下的所有的xls文件并入库
-            FileInfo[] files = theFolder.GetFiles("*.xls*");
+            FileInfo[] files = Array.FindAll(theFolder.GetFiles(), f => f.Name.IndexOf(".xls", StringComparison.OrdinalIgnoreCase) >= 0);
             foreach (FileInfo file in files)
             {
                 TreeNode newsubnode = new TreeNode(System.IO.Path.GetFileNameWithoutExtension(file.Name));
