@@ -402,6 +402,14 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Equal(new[] { "建筑物沉降观测记录", "测点沉降曲线图(单例)", "测点沉降曲线图(合成)" }, settle.Sheets.Cast<SheetView>().Select(s => s.SheetName).ToArray());
             Assert.Single(settle.Sheets[1].Charts);
             Assert.Single(settle.Sheets[2].Charts);
+            //图表随表保存、打开：序列的值（原绑定数据表的列）、标题、位置照原样回来
+            FpSpread reopened = new FpSpread();
+            reopened.Open(new MemoryStream(Function.Decompress(Bytes(settle))));
+            FarPoint.Win.Spread.Chart.SpreadChart chart = reopened.Sheets[2].Charts[0];
+            Assert.Equal(new double[] { 0, 5, 14, 0, 0 }, ((FarPoint.Win.Chart.LineSeries)chart.Model.PlotAreas[0].Series[0]).Values);
+            Assert.Equal(new[] { "当前第1点", "测点沉降曲线图(合成)" }, new[] { chart.Model.PlotAreas[0].Series[0].SeriesName, chart.Model.LabelAreas[0].Text });
+            Assert.Equal(new System.Drawing.Point(50, 50), chart.Location);
+            Assert.Equal(new System.Drawing.PointF(0.1f, 0.9f), chart.Model.LegendAreas[0].Location);
         }
 
         // 导入模板库：文件夹中的 .xls 和 .xlsx 文件都入库，扩展名不分大小写（Windows 上 *.xls 也匹配 .xlsx）

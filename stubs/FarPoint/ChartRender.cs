@@ -83,6 +83,12 @@ namespace FarPoint.Win.Spread
             return list;
         }
 
+        // 保存用：绑定的值集合取出其列的值，其余列表原样
+        internal static IList Values(IList list)
+        {
+            return list is DataCollection<double> ? Numbers((DataCollection<double>)list) : list is DataCollection<string> ? (IList)Data((DataCollection<string>)list, o => Convert.ToString(o)) : list;
+        }
+
         private static List<double> Numbers(DataCollection<double> dc)
         {
             return Data(dc, v => v == null ? double.NaN : Convert.ToDouble(v, CultureInfo.InvariantCulture));

@@ -835,7 +835,7 @@ namespace FarPoint.Win.Spread
         }
         #endregion
 
-        // 深拷贝：经由本替代品的 XML 存取复制全部内容；图表对象按引用共用
+        // 深拷贝：经由本替代品的 XML 存取复制全部内容（连同图表）
         public SheetView Clone()
         {
             SheetView copy = new SheetView();
@@ -845,7 +845,6 @@ namespace FarPoint.Win.Spread
                 ms.Position = 0;
                 copy.Open(ms);
             }
-            copy.Charts.AddRange(Charts);
             return copy;
         }
 

@@ -15,6 +15,7 @@ using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Linq;
 using FarPoint.Win.Spread.CellType;
+using FarPoint.Win.Spread.Chart;
 using FarPoint.Win.Spread.DrawingSpace;
 using FarPoint.Win.Spread.Model;
 
@@ -193,6 +194,12 @@ namespace FarPoint.Win.Spread
                 PutValue(x, "Picture", p.Picture);
                 e.Add(x);
             }
+            foreach (SpreadChart ch in s.Charts)
+            {
+                XElement x = new XElement("Chart");
+                WriteFields(x, ch, 0);
+                e.Add(x);
+            }
             if (s.RowHeader != null)
             {
                 e.Add(WritePrintInfo(s.PrintInfo));
@@ -253,6 +260,12 @@ namespace FarPoint.Win.Spread
                     Size = new Size(Get(x, "Width", 0), Get(x, "Height", 0)),
                     Picture = GetValue(x, "Picture") as Image
                 });
+            }
+            foreach (XElement x in e.Elements("Chart"))
+            {
+                SpreadChart ch = new SpreadChart();
+                ReadFields(x, ch);
+                s.Charts.Add(ch);
             }
             ReadPrintInfo(s.PrintInfo, e.Element("PrintInfo"));
             foreach (SheetHeader h in new SheetHeader[] { s.RowHeader, s.ColumnHeader })
@@ -450,7 +463,7 @@ namespace FarPoint.Win.Spread
             }
         }
 
-        // 写出对象的可保存字段：简单值、图片、列表，以及项目/本程序集中非控件类的嵌套对象
+        // 写出对象的可保存字段：简单值、图片、列表（图表绑定数据表时取其值），以及项目/本程序集中非控件类的嵌套对象和 System.Drawing 的结构（位置、大小）
         private static void WriteFields(XElement e, object obj, int depth)
         {
             foreach (FieldInfo f in Fields(obj.GetType()))
@@ -480,7 +493,7 @@ namespace FarPoint.Win.Spread
             if (v is IList && (t.IsArray || t.IsGenericType))
             {
                 x.SetAttributeValue("List", TypeName(t));
-                foreach (object item in (IList)v)
+                foreach (object item in ChartRenderer.Values((IList)v))
                 {
                     XElement i = WriteItem(item, depth + 1);
                     if (i == null)
@@ -491,7 +504,7 @@ namespace FarPoint.Win.Spread
                 }
                 return x;
             }
-            if (IsStorableObject(t))
+            if (IsStorableObject(t) || t.IsValueType && t.Assembly == typeof(Point).Assembly)
             {
                 x.SetAttributeValue("Object", TypeName(t));
                 WriteFields(x, v, depth + 1);
