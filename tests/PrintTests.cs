@@ -79,6 +79,15 @@ namespace ZenviLio.Pritatra.Tests
             Assert.Single(Print(sheet));
         }
 
+        // 只有图表的表（如沉降曲线图）：打印区域铺到图表的下边，第 1500 像素起的图表印在第二页
+        [Fact]
+        public void ChartsAreInsideThePrintedRange()
+        {
+            SheetView sheet = Sheet(0, 1);
+            sheet.Charts.Add(new FarPoint.Win.Spread.Chart.SpreadChart { Location = new Point(0, 1500), Size = new Size(300, 200) });
+            Assert.Equal(2, Print(sheet).Count);
+        }
+
         [Fact]
         public void PrintTypeChoosesRangeAndPages()
         {

@@ -187,17 +187,33 @@ namespace FarPoint.Win.Spread
         internal float Zoom { get; }
         internal List<CellRange> Pages { get; private set; } = new List<CellRange>();
 
-        // 打印区域：CellRange 时为选区（无选区取活动单元格，整行/整列选区取到已用范围），否则为已用范围，至少 1×1
+        // 打印区域：CellRange 时为选区（无选区取活动单元格，整行/整列选区取到已用范围），否则为已用范围（连同表上的图表），至少 1×1
         private static CellRange PrintBlock(SheetView s, PrintInfo info)
         {
             NonEmptyItemFlag f = NonEmptyItemFlag.Data | NonEmptyItemFlag.Style | NonEmptyItemFlag.Span;
             int rows = Math.Max(1, s.GetLastNonEmptyRow(f) + 1), cols = Math.Max(1, s.GetLastNonEmptyColumn(f) + 1);
+            foreach (FarPoint.Win.Spread.Chart.SpreadChart ch in s.Charts)
+            {
+                rows = Math.Max(rows, Cover(s, true, ch.Location.Y + ch.Size.Height));
+                cols = Math.Max(cols, Cover(s, false, ch.Location.X + ch.Size.Width));
+            }
             if (info.PrintType != PrintType.CellRange)
             {
                 return new CellRange(0, 0, rows, cols);
             }
             CellRange sel = s.SelectionCount > 0 ? s.GetSelection(0) : new CellRange(s.ActiveRowIndex, s.ActiveColumnIndex, 1, 1);
             return new CellRange(Math.Max(0, sel.Row), Math.Max(0, sel.Column), sel.Row < 0 ? rows : Math.Max(1, sel.RowCount), sel.Column < 0 ? cols : Math.Max(1, sel.ColumnCount));
+        }
+
+        // 从第 0 行/列起铺到 pos 像素所需的行数/列数
+        private static int Cover(SheetView s, bool row, float pos)
+        {
+            int n = 0;
+            for (float edge = 0; edge < pos && n < (row ? s.RowCount : s.ColumnCount); n++)
+            {
+                edge += s.AxisSize(row, n);
+            }
+            return n;
         }
 
         private float Length(bool row, int start, int count)
