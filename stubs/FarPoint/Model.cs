@@ -488,7 +488,7 @@ namespace FarPoint.Win.Spread
         internal int RowAt(int y) { return IndexAt(true, y, TopRow, m_RowCount); }
         internal int ColumnAt(int x) { return IndexAt(false, x, LeftColumn, m_ColumnCount); }
 
-        private int IndexAt(bool row, int pos, int first, int count)
+        internal int IndexAt(bool row, int pos, int first, int count)
         {
             float edge = 0;
             for (int i = Math.Max(first, 0); i < count; i++)

@@ -206,14 +206,10 @@ namespace FarPoint.Win.Spread
         }
 
         // 从第 0 行/列起铺到 pos 像素所需的行数/列数
-        private static int Cover(SheetView s, bool row, float pos)
+        private static int Cover(SheetView s, bool row, int pos)
         {
-            int n = 0;
-            for (float edge = 0; edge < pos && n < (row ? s.RowCount : s.ColumnCount); n++)
-            {
-                edge += s.AxisSize(row, n);
-            }
-            return n;
+            int count = row ? s.RowCount : s.ColumnCount, last = s.IndexAt(row, pos - 1, 0, count);
+            return last < 0 ? count : last + 1;
         }
 
         private float Length(bool row, int start, int count)
