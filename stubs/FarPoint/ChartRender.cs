@@ -86,12 +86,17 @@ namespace FarPoint.Win.Spread
         // 保存用：绑定的值集合取出其列的值，其余列表原样
         internal static IList Values(IList list)
         {
-            return list is DataCollection<double> ? Numbers((DataCollection<double>)list) : list is DataCollection<string> ? (IList)Data((DataCollection<string>)list, o => Convert.ToString(o)) : list;
+            return list is DataCollection<double> ? Numbers((DataCollection<double>)list) : list is DataCollection<string> ? (IList)Names((DataCollection<string>)list) : list;
         }
 
         private static List<double> Numbers(DataCollection<double> dc)
         {
             return Data(dc, v => v == null ? double.NaN : Convert.ToDouble(v, CultureInfo.InvariantCulture));
+        }
+
+        private static List<string> Names(DataCollection<string> dc)
+        {
+            return Data(dc, o => Convert.ToString(o));
         }
 
         private static void PaintPlot(Graphics g, PlotArea p, RectangleF area, Font font, Func<Series, Color> color)
@@ -110,7 +115,7 @@ namespace FarPoint.Win.Spread
                 else if (s is BarSeries)
                 {
                     List<double> v = Numbers(((BarSeries)s).Values);
-                    List<string> names = Data(((BarSeries)s).CategoryNames, o => Convert.ToString(o));
+                    List<string> names = Names(((BarSeries)s).CategoryNames);
                     categories = names.Count > categories.Count ? names : categories;
                     if (s is LineSeries)
                     {
