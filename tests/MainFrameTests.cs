@@ -94,6 +94,23 @@ namespace ZenviLio.Pritatra.Tests
             frame.Dispose();
         }
 
+        // 关闭的升级对话框随即释放：Mono 的网页控件共用一个初始化标记，以后回收一个没有释放的对话框会清掉它，正在打开的升级对话框就打不开网页而结束程序
+        [Fact]
+        public void ClosedUpdateDialogIsReleasedForTheNextOne()
+        {
+            mainFrame frame = new mainFrame();
+            frame.Show();
+            SpreadDesignerRibbonControl.SpreadRibbon ribbon = (SpreadDesignerRibbonControl.SpreadRibbon)Field(frame, "spreadRibbon1");
+            RibbonItem update = ribbon.ribbon1.Tabs.SelectMany(t => t.Panels.Cast<RibbonPanel>()).SelectMany(p => p.Items.Cast<RibbonItem>()).Single(i => i.Text == "软件更新");
+            typeof(RibbonItem).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(update, null);
+            PumpUntil(() => Application.OpenForms.OfType<frmUpdate>().Any(f => f.IsHandleCreated));
+            frmUpdate dialog = Application.OpenForms.OfType<frmUpdate>().Single();
+            dialog.Invoke((Action)dialog.Close);
+            SpinWait.SpinUntil(() => dialog.IsDisposed, 5000);
+            frame.Dispose();
+            Assert.True(dialog.IsDisposed);
+        }
+
         [Fact]
         public void LayoutCommandsStayEnabledWithoutDockedWindow()
         {

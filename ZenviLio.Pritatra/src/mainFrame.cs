@@ -341,6 +341,7 @@ namespace ZenviLio.Pritatra
                         {
                             Log.GetInstance().Info("下载升级文件失败.");
                         }
+                        frmUp.Dispose();
                     }
                     else
                     {
@@ -545,6 +546,7 @@ namespace ZenviLio.Pritatra
                 m_ButtonClick = ButtonClick.ClientService;
                 frmClientService frmCs = new frmClientService(m_MainPro.ClientService);
                 frmCs.ShowDialog(this);
+                frmCs.Dispose();
             }
             else if (itemName == "RowHeader") //行头可见
             {
@@ -571,6 +573,7 @@ namespace ZenviLio.Pritatra
                     frmUpdate frmUp = new frmUpdate(software, true);
                     frmUp.StartPosition = FormStartPosition.CenterScreen;
                     frmUp.ShowDialog(this);
+                    frmUp.Dispose();
                 }));
                 // STA is required for a thread that shows a Windows Forms dialog.
                 thread.SetApartmentState(ApartmentState.STA);
