@@ -22,6 +22,11 @@ namespace ZenviLio.Pritatra.Tests
             return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        private static void Click(RibbonItem item)
+        {
+            typeof(RibbonItem).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, null);
+        }
+
         private static void PumpUntil(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -85,8 +90,7 @@ namespace ZenviLio.Pritatra.Tests
 
             SpreadDesignerRibbonControl.SpreadRibbon ribbon = (SpreadDesignerRibbonControl.SpreadRibbon)Field(frame, "spreadRibbon1");
             RibbonPanel panel = ribbon.ribbon1.Tabs.Single(t => t.Text == "视图").Panels.Single(p => p.Text == "窗口");
-            Action<string> click = text => typeof(RibbonItem).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(panel.Items.Cast<RibbonItem>().Single(i => i.Text == text), null);
+            Action<string> click = text => Click(panel.Items.Cast<RibbonItem>().Single(i => i.Text == text));
             click("关闭窗口");
             Assert.True(second.IsDisposed);
             click("层叠");
@@ -101,8 +105,7 @@ namespace ZenviLio.Pritatra.Tests
             mainFrame frame = new mainFrame();
             frame.Show();
             SpreadDesignerRibbonControl.SpreadRibbon ribbon = (SpreadDesignerRibbonControl.SpreadRibbon)Field(frame, "spreadRibbon1");
-            RibbonItem update = ribbon.ribbon1.Tabs.SelectMany(t => t.Panels.Cast<RibbonPanel>()).SelectMany(p => p.Items.Cast<RibbonItem>()).Single(i => i.Text == "软件更新");
-            typeof(RibbonItem).GetMethod("RaiseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(update, null);
+            Click(ribbon.ribbon1.Tabs.SelectMany(t => t.Panels.Cast<RibbonPanel>()).SelectMany(p => p.Items.Cast<RibbonItem>()).Single(i => i.Text == "软件更新"));
             PumpUntil(() => Application.OpenForms.OfType<frmUpdate>().Any(f => f.IsHandleCreated));
             frmUpdate dialog = Application.OpenForms.OfType<frmUpdate>().Single();
             dialog.Invoke((Action)dialog.Close);
