@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,7 +15,8 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 目录树：粘贴的表格、用户文件夹及移入的表格、导入模板下新建的表格（能打开），重开工程后各出现一次；我的表格中新表格只列一次。工程建在临时目录
+    // 目录树：粘贴的表格（组卷目录中也是）、用户文件夹及移入的表格、导入模板下新建的表格（能打开），重开工程后各出现一次；我的表格中新表格只列一次；
+    // 成批新建检验批表格（部位中有空行）各带自己的报验表；新建文件夹只对模板可用；拖到空白处不移动。工程建在临时目录
     public class CatalogueTests
     {
         private readonly string m_File;
@@ -132,6 +134,26 @@ namespace ZenviLio.Pritatra.Tests
             AssertSameAfterReopening(editor, 3);
         }
 
+        // 组卷目录中粘贴的表格：切到标准目录再切回来后仍在组卷目录中，不在标准目录中
+        [Fact]
+        public void TablePastedInGroupDirectoryStaysThere()
+        {
+            ucDataEditor editor = Open();
+            Invoke(editor, "tsbGDDirectory_Click", editor, EventArgs.Empty);
+            TreeView tree = Tree(editor, "tvCatalogue");
+            tree.SelectedNode = All(tree.Nodes).First(n => n.ImageIndex == 2);
+            AnswerOK();
+            Invoke(editor, "NewTable_Click", editor, EventArgs.Empty);
+            editor.CopyTable();
+            editor.PasteTable();
+            Assert.Equal(2, UserNodes(editor).Count);
+            Invoke(editor, "tsbGDDirectory_Click", editor, EventArgs.Empty);
+            Assert.Empty(UserNodes(editor));
+            Invoke(editor, "tsbGDDirectory_Click", editor, EventArgs.Empty);
+            Assert.Equal(2, UserNodes(editor).Count);
+            Close(editor);
+        }
+
         [Fact]
         public void FolderWithMovedTableIsThereAfterReopening()
         {
@@ -139,15 +161,64 @@ namespace ZenviLio.Pritatra.Tests
             ucDataEditor editor = Open();
             NewTable(editor, "工程概况表");
             NewTable(editor, "施工现场质量管理检查记录");
+            // 右键菜单：新建文件夹只对模板可用，选中表格时不可用
+            ToolStripMenuItem newFolder = (ToolStripMenuItem)typeof(ucDataEditor).GetField("newFolder", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+            Tree(editor, "tvCatalogue").SelectedNode = Select(editor, "施工现场质量管理检查记录").Nodes[0];
+            Invoke(editor, "MenuPopup", editor, EventArgs.Empty);
+            Assert.False(newFolder.Enabled);
             Select(editor, "施工现场质量管理检查记录");
+            Invoke(editor, "MenuPopup", editor, EventArgs.Empty);
+            Assert.True(newFolder.Enabled);
             AnswerOK();
             editor.NewFolder();
             Tree(editor, "tvCatalogue").SelectedNode = Select(editor, "施工现场质量管理检查记录").Nodes[0];
             editor.TableDown();
             editor.TableMovein();
+            // 拖到树下面的空白处：不移动
+            TreeView tree = Tree(editor, "tvCatalogue");
+            TreeNode moved = All(tree.Nodes).First(n => n.Tag is UserTableInfo);
+            TreeNode parent = moved.Parent;
+            tree.CollapseAll();
+            Point blank = tree.PointToScreen(new Point(5, tree.Nodes.Count * tree.ItemHeight + 5));
+            Invoke(editor, "TvCatalogue_DragDrop", tree, new DragEventArgs(new DataObject(moved), 0, blank.X, blank.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Same(parent, moved.Parent);
             List<string> nodes = AssertSameAfterReopening(editor, 3);
             Assert.EndsWith("施工现场质量管理检查记录\\文件夹", nodes[1]);
             Assert.StartsWith(nodes[1] + "\\", nodes[2]);
+        }
+
+        // 成批新建检验批表格，部位中有空行：空行不建表，其余各表的报验表写着自己的部位；之后选中表格仍会打开它
+        [Fact]
+        public void CheckoutBatchSkipsBlankPartsAndFillsEachReportSheet()
+        {
+            ucDataEditor editor = Open();
+            editor.EngineerInfo.EngineerSet.AutoReportCheckTable = true;
+            TreeView tree = Tree(editor, "tvCatalogue");
+            TreeNode templet = All(tree.Nodes).First(n => n.ImageIndex == 14);
+            tree.SelectedNode = templet;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                frmNewCheckoutTable dialog = Application.OpenForms.OfType<frmNewCheckoutTable>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Dispose();
+                ((TextBox)typeof(frmNewCheckoutTable).GetField("txtPartNames", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = "一层\r\n\r\n二层";
+                dialog.btnOK.PerformClick();
+            };
+            timer.Start();
+            Invoke(editor, "NewTable_Click", editor, EventArgs.Empty);
+
+            List<TreeNode> tables = templet.Nodes.Cast<TreeNode>().Where(n => n.Tag is UserTableInfo).ToList();
+            Assert.Equal(new[] { "一层", "二层" }, tables.Select(n => n.Text));
+            foreach (TreeNode table in tables)
+            {
+                FpSpread spread = new FpSpread();
+                spread.Open(((UserTableInfo)table.Tag).Stream);
+                Assert.StartsWith(table.Text + " ", spread.Sheets.Find("报验表").Cells["ReportCheckTableContent"].Text);
+            }
+            tree.SelectedNode = tables[0];
+            Assert.Same(tables[0].Tag, editor.ExcelGrid.fpSpread.Tag);
+            Close(editor);
         }
 
         [Fact]

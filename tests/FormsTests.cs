@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FarPoint.Win.Spread;
 using Xunit;
 using ZenviLio.Pritatra.Business;
 using ZenviLio.Pritatra.Common;
@@ -14,7 +15,7 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 小窗体中作业所依赖的规则，经窗体自己的按钮处理代码执行：电子签名的添加、删除和选取，新建表格的名称，批量打印和资料归档列出的目录
+    // 小窗体中作业所依赖的规则，经窗体自己的按钮处理代码执行：电子签名的添加、删除和选取，新建表格的名称，批量打印和资料归档列出的目录，检验批容量
     public class FormsTests
     {
         private static T Field<T>(object form, string name)
@@ -70,6 +71,30 @@ namespace ZenviLio.Pritatra.Tests
                 Assert.Empty(list.Items);
             }
             Assert.Empty(db.Query("select * from ESignature").Rows);
+        }
+
+        // 检验批容量：为 0 的部分不存，再打开时其余各部分按标签回到各自的框，确定后文字不变
+        [Fact]
+        public void CheckoutVolumeReadsEachPartByItsLabel()
+        {
+            FpSpread spread = new FpSpread();
+            spread.Sheets.Add(new SheetView { RowCount = 2, ColumnCount = 3 });
+            SheetView sheet = spread.Sheets[0];
+            sheet.Cells[0, 0].Text = "检验批容量";
+            sheet.Cells[0, 1].Text = "独立柱基:5个,基槽:35m";
+            int[] shown = null;
+            EventHandler answer = (s, e) =>
+            {
+                frmCheckoutVolume form = Application.OpenForms.OfType<frmCheckoutVolume>().FirstOrDefault(f => f.Visible);
+                if (form == null || shown != null) return;
+                shown = new[] { form.DuyBase, form.AloneBase, form.BaseSlot };
+                form.btnOK.PerformClick();
+            };
+            Application.Idle += answer;
+            new CheckoutVolume().Start(null, spread);
+            Application.Idle -= answer;
+            Assert.Equal(new[] { 0, 5, 35 }, shown);
+            Assert.Equal("独立柱基:5个,基槽:35m", sheet.Cells[0, 1].Text);
         }
 
         [Fact]

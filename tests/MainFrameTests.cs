@@ -13,7 +13,8 @@ using ZenviLio.Pritatra.Data;
 
 namespace ZenviLio.Pritatra.Tests
 {
-    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份，关闭窗口后排列仍开着的窗口，没有停靠窗口时排列命令仍可用；运行目录为测试输出目录
+    // 主窗体按路径打开工程（如双击工程文件）、最近打开列表、关闭时的备份，关闭窗口后排列仍开着的窗口，没有停靠窗口时排列命令仍可用；
+    // 取消输入密码、关掉先开的工程后仍用当前工程，升级对话框；运行目录为测试输出目录
     [Collection("RunFolder")]
     public class MainFrameTests
     {
@@ -45,6 +46,28 @@ namespace ZenviLio.Pritatra.Tests
             new frmNewEngineer(new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.LOCDB)).CreateEngineer(name, number, dir,
                 string.Empty, new ComboxItem { Texts = "广东省建筑工程资料（示例）", Values = "15" });
             return Path.Combine(dir, name + ".jrzl");
+        }
+
+        private static void OpenEngineerFile(mainFrame frame, string file)
+        {
+            frame.GetType().GetMethod("OpenEngineerFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, new object[] { file });
+        }
+
+        // 窗口显示时由 answer 应答（关闭它或按它的按钮），返回显示过的窗口
+        private static T Answer<T>(Action run, Action<T> answer) where T : Form
+        {
+            T shown = null;
+            EventHandler idle = (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                shown = form;
+                answer(form);
+            };
+            Application.Idle += idle;
+            run();
+            Application.Idle -= idle;
+            return shown;
         }
 
         [Fact]
@@ -84,7 +107,7 @@ namespace ZenviLio.Pritatra.Tests
             frame.Show();
             PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
             frmDataManage first = (frmDataManage)Field(frame, "m_frmDataManage");
-            frame.GetType().GetMethod("OpenEngineerFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, new object[] { frame.FilePath });
+            OpenEngineerFile(frame, frame.FilePath);
             frmDataManage second = (frmDataManage)Field(frame, "m_frmDataManage");
             first.IsCodeClsoe = second.IsCodeClsoe = true;
 
@@ -98,19 +121,54 @@ namespace ZenviLio.Pritatra.Tests
             frame.Dispose();
         }
 
-        // 关闭的升级对话框随即释放：Mono 的网页控件共用一个初始化标记，以后回收一个没有释放的对话框会清掉它，正在打开的升级对话框就打不开网页而结束程序
+        // 另开一个有密码的工程而取消输入密码：开着的工程仍用它自己的数据文件
         [Fact]
-        public void ClosedUpdateDialogIsReleasedForTheNextOne()
+        public void CancelledPasswordLeavesTheOpenProjectOnItsFile()
+        {
+            mainFrame frame = new mainFrame();
+            frame.FilePath = NewProject("开着的工程", "MF-3");
+            frame.Show();
+            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            IDataBase open = frame.IDBDatafile;
+            string locked = NewProject("有密码的工程", "MF-4");
+            new SQLite(DataBaseType.Datafile, locked).SetDBPassword(Function.Encrypt("123", Function.PasswordKey));
+
+            frmInput prompt = Answer<frmInput>(() => OpenEngineerFile(frame, locked), f => f.btnCancel.PerformClick());
+            Assert.NotNull(prompt);
+            Assert.Same(open, frame.IDBDatafile);
+            Assert.Same(open, Factory.IDBDatafile);
+            frame.Dispose();
+        }
+
+        // 关掉先开的工程窗口，系统设置仍为后开的（当前）工程打开
+        [Fact]
+        public void SystemSetOpensAfterAnEarlierProjectCloses()
+        {
+            mainFrame frame = new mainFrame();
+            frame.FilePath = NewProject("先开的工程", "MF-5");
+            frame.Show();
+            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            frmDataManage first = (frmDataManage)Field(frame, "m_frmDataManage");
+            OpenEngineerFile(frame, NewProject("后开的工程", "MF-6"));
+            first.IsCodeClsoe = ((frmDataManage)Field(frame, "m_frmDataManage")).IsCodeClsoe = true;
+            first.Close();
+
+            frmSystemSet dialog = Answer<frmSystemSet>(() => frame.GetType().GetMethod("SystemSet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, null), f => f.Close());
+            Assert.NotNull(dialog);
+            frame.Dispose();
+        }
+
+        // 升级对话框在主窗体的线程上模态打开；关闭后随即释放：Mono 的网页控件共用一个初始化标记，以后回收一个没有释放的对话框会清掉它，正在打开的升级对话框就打不开网页而结束程序
+        [Fact]
+        public void UpdateDialogRunsOnTheWindowsThreadAndIsReleased()
         {
             mainFrame frame = new mainFrame();
             frame.Show();
             SpreadDesignerRibbonControl.SpreadRibbon ribbon = (SpreadDesignerRibbonControl.SpreadRibbon)Field(frame, "spreadRibbon1");
-            Click(ribbon.ribbon1.Tabs.SelectMany(t => t.Panels.Cast<RibbonPanel>()).SelectMany(p => p.Items.Cast<RibbonItem>()).Single(i => i.Text == "软件更新"));
-            PumpUntil(() => Application.OpenForms.OfType<frmUpdate>().Any(f => f.IsHandleCreated));
-            frmUpdate dialog = Application.OpenForms.OfType<frmUpdate>().Single();
-            dialog.Invoke((Action)dialog.Close);
-            SpinWait.SpinUntil(() => dialog.IsDisposed, 5000);
+            frmUpdate dialog = Answer<frmUpdate>(() => Click(ribbon.ribbon1.Tabs.SelectMany(t => t.Panels.Cast<RibbonPanel>())
+                .SelectMany(p => p.Items.Cast<RibbonItem>()).Single(i => i.Text == "软件更新")), f => f.Close());
             frame.Dispose();
+            Assert.NotNull(dialog);
             Assert.True(dialog.IsDisposed);
         }
 

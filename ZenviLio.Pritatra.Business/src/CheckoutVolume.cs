@@ -18,17 +18,17 @@ namespace ZenviLio.Pritatra.Business
             string content = Function.GetCellTextByPrevCellText(spread.Sheets, caption);
             if (content != string.Empty)
             {
-                string[] contents = content.Split(',');
+                // Zero parts are not stored, so each part is put in its slot by its label; a
+                // missing part stands as its bare label, and a part that fails to parse leaves 0
+                // in the field.
+                string[] contents = Array.ConvertAll(new string[] { "大开挖基础:", "独立柱基:", "基槽:" },
+                    label => Array.Find(content.Split(','), part => part.StartsWith(label)) ?? label);
                 if (contents != null)
                 {
                     int i;
-                    // Parts are matched by position, not by label; a part that fails to parse
-                    // leaves 0 in the field.
                     int.TryParse(contents[0].Replace("大开挖基础:", "").Replace("㎡",""), out i);
                     frm.DuyBase = i;
 
-                    // Only parts present are read, so a text with one part sets only the first
-                    // field.
                     if (contents.Length > 1)
                     {
                         int.TryParse(contents[1].Replace("独立柱基:", "").Replace("个", ""), out i);

@@ -151,7 +151,8 @@ namespace ZenviLio.Pritatra.Business
         /// Writes a new font to every cell in the selections. An empty fontName keeps each cell's
         /// name, and size &lt;= 0 keeps each cell's size. With isToogle true, toggled adds the
         /// style flag and false removes it; for example, Bold|Italic with Bold removed gives
-        /// Italic. With isToogle false, style replaces the cell's whole style.
+        /// Italic. With isToogle false, style is added to the cell's style, so a new name or size
+        /// keeps bold, italic and underline.
         /// </summary>
         private void ChangeFont(string fontName, float size, FontStyle style, bool toogled, bool isToogle)
         {
@@ -171,7 +172,7 @@ namespace ZenviLio.Pritatra.Business
                         // Written cell by cell because each cell may have a different base font,
                         // and only the requested attribute should change.
                         sheetView.Cells[i + cellRange.Row, j + cellRange.Column].Font = new Font(string.IsNullOrEmpty(fontName) ? styleFont.Name : fontName,
-                            size > 0 ? size : styleFont.Size, isToogle ? (toogled ? styleFont.Style | style : styleFont.Style & ~style) : style, styleFont.Unit);
+                            size > 0 ? size : styleFont.Size, isToogle ? (toogled ? styleFont.Style | style : styleFont.Style & ~style) : styleFont.Style | style, styleFont.Unit);
                         styleFont = null;
                     }
                 }
@@ -344,12 +345,10 @@ namespace ZenviLio.Pritatra.Business
             {
                 if (cellRanges[0].Column == -1)
                 {
-                    view.Rows.Count += 1;
                     view.Rows.Add(cellRanges[0].Row, 1);
                 }
                 else if (cellRanges[0].Row == -1)
                 {
-                    view.Columns.Count += 1;
                     view.Columns.Add(cellRanges[0].Column, 1);
                 }
             }

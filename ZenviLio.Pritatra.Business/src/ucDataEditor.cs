@@ -280,13 +280,13 @@ namespace ZenviLio.Pritatra.Business
 
                         // AfterSelect is detached while nodes are created and selected, so
                         // selecting the new node does not reload the grid that was just filled. It
-                        // is reattached only on the normal path; an early return or an exception
-                        // leaves it detached.
+                        // is reattached at the end, and on an early return or an exception in
+                        // finally.
                         tvCatalogue.AfterSelect -= new TreeViewEventHandler(tvCatalogue_AfterSelect);
 
                         TreeNode userNormalNode = null;
                         // The array matches the name count. A blank name leaves a null slot, which
-                        // AddRange may refuse.
+                        // is left out when the nodes are added.
                         TreeNode[] nodes = new TreeNode[form.TableNames.Length];
                         bool isAddendum = Function.IsAddendumNode(tempNode);//判断是否是"附录中的表格"
                         for (int i = 0; i < form.TableNames.Length; i++)
@@ -311,9 +311,8 @@ namespace ZenviLio.Pritatra.Business
                                     IsFinished = form.TableNames.Length == (i + 1)
                                 });
                         }
-                        tempNode.Nodes.AddRange(nodes);
-                        // Reached when every name was blank, so nothing is selected and the
-                        // handler stays detached.
+                        tempNode.Nodes.AddRange(Array.FindAll(nodes, n => n != null));
+                        // Reached when every name was blank, so nothing is selected.
                         if (userNormalNode == null) return;
                         this.tvCatalogue.SelectedNode = userNormalNode;
 
@@ -363,6 +362,8 @@ namespace ZenviLio.Pritatra.Business
                     finally
                     {
                         this.Cursor = Cursors.Default;
+                        tvCatalogue.AfterSelect -= new TreeViewEventHandler(tvCatalogue_AfterSelect);
+                        tvCatalogue.AfterSelect += new TreeViewEventHandler(tvCatalogue_AfterSelect);
                     }
                 }
                 else if (imageIndex == 14)//新建报验表
@@ -372,13 +373,11 @@ namespace ZenviLio.Pritatra.Business
                     form.TempletTreeView = this.tvCatalogue;
                     if (this.EngineerInfo.EngineerSet.AutoReportCheckTable)
                     {
-                        // The report-check sheet is built on a background thread while the dialog
-                        // is open, so it is usually ready by the time the dialog closes. The null
-                        // check alone does not stop a second build if one is still running.
+                        // The report-check sheet is built on this thread before the dialog opens,
+                        // so it is filled by the time the dialog closes.
                         if (this.m_ReportCheckMemoryStream == null)
                         {
-                            Thread thread = new Thread(CheckoutSheetView);
-                            thread.Start();
+                            this.CheckoutSheetView();
                         }
                     }
                     if (form.ShowDialog(this.ParentForm) != DialogResult.OK) return;
@@ -418,7 +417,7 @@ namespace ZenviLio.Pritatra.Business
                                 });
                         }
 
-                        tempNode.Nodes.AddRange(nodes);
+                        tempNode.Nodes.AddRange(Array.FindAll(nodes, n => n != null));
                         if (userNormalNode == null) return;
 
                         this.tvCatalogue.SelectedNode = userNormalNode;
@@ -449,6 +448,8 @@ namespace ZenviLio.Pritatra.Business
                     finally
                     {
                         this.Cursor = Cursors.Default;
+                        tvCatalogue.AfterSelect -= new TreeViewEventHandler(tvCatalogue_AfterSelect);
+                        tvCatalogue.AfterSelect += new TreeViewEventHandler(tvCatalogue_AfterSelect);
                     }                    
                 }
                 else if (imageIndex == 20)//新建用户模板表格
@@ -567,10 +568,10 @@ namespace ZenviLio.Pritatra.Business
             userTableInfo.TableObjectFileType = TableObjectFileType.SpreadSheet;
             userTableInfo.ImageIndex = 16;
             userTableInfo.IsGroupDirectory = this.tsbGDDirectory.Text == Function.GroupDirectory ? 0 : 1;
-            // The report-check sheet is added only once per batch, on the first item, because
-            // later items reuse the same spread that already holds it. This relies on
-            // m_ReportCheckMemoryStream having been filled while the dialog was open.
-            if (AutoReportCheckTable && Index == 0)
+            // The report-check sheet is added only once per batch, because later items reuse the
+            // same spread that already holds it; each item writes its own title and content. This
+            // relies on m_ReportCheckMemoryStream having been filled before the dialog opened.
+            if (AutoReportCheckTable)
             {
                 SheetView sheetView = null;
                 try
@@ -590,6 +591,9 @@ namespace ZenviLio.Pritatra.Business
                 catch(Exception ex)
                 {
                     Console.Write(ex.Message + ex.StackTrace);
+                    // A sheet that could not be read is taken out again, and no cells are written.
+                    this.ExcelGrid.fpSpread.Sheets.Remove(sheetView);
+                    sheetView = null;
                 }
                 // The sheet title is the template node text with the record suffix removed, then
                 // cut to the text after the first space, as GetAfterFirstCharString does. The
@@ -597,9 +601,12 @@ namespace ZenviLio.Pritatra.Business
                 string sTitle = TempletNode.Text.Replace("检验批质量验收记录", "");
                 sTitle = Function.GetAfterFirstCharString(sTitle, " ");
                 string sContent = string.Format("{0} {1}", CheckoutName, sTitle);
-                sheetView.Cells["ReportCheckTableTitle"].Value = sTitle;
-                sheetView.Cells["ReportCheckTableContent"].Value = sContent;
-                sheetView.Cells["ReportCheckTableCheckBox"].Value = true;
+                if (sheetView != null)
+                {
+                    sheetView.Cells["ReportCheckTableTitle"].Value = sTitle;
+                    sheetView.Cells["ReportCheckTableContent"].Value = sContent;
+                    sheetView.Cells["ReportCheckTableCheckBox"].Value = true;
+                }
             }
             ExcelGrid.ApplyBindInfo(templet, Number, this.EngineerInfo, false);
             
@@ -1585,8 +1592,6 @@ namespace ZenviLio.Pritatra.Business
                 TempletTable templetTable = tn.Tag as TempletTable;
                 if (templetTable != null)
                 {
-                    // The field is assigned before the stream is written, so a reader on another
-                    // thread can see a stream that is not filled yet.
                     this.m_ReportCheckMemoryStream = new MemoryStream();
                     ZenviLio.Pritatra.Common.fpSpreadForm f = new ZenviLio.Pritatra.Common.fpSpreadForm();
                     f.SpreadGrid.Open(templetTable.Stream);
@@ -1803,6 +1808,8 @@ namespace ZenviLio.Pritatra.Business
             }
             System.Drawing.Point pt = ((TreeView)sender).PointToClient(new System.Drawing.Point(e.X, e.Y));
             TreeNode tnTarget = this.tvCatalogue.GetNodeAt(pt);
+            // A drop on empty space has no target and moves nothing.
+            if (tnTarget == null) return;
             if (tnTarget.ImageIndex != 18 && tnTarget.ImageIndex != 0)
             {
                 MessageBox.Show(this.ParentForm, "拖向目标只能是模板目录和文件夹", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -1969,6 +1976,7 @@ namespace ZenviLio.Pritatra.Business
             }
             int imageIndex = tvCatalogue.SelectedNode.ImageIndex;
             this.newTable.Enabled = imageIndex == 2 || imageIndex == 14;
+            this.newFolder.Enabled = imageIndex == 2 || imageIndex == 14;
             this.renameTable.Enabled = imageIndex == 4 || imageIndex == 16 || imageIndex == 18;
             if (imageIndex == 4 || imageIndex == 6 || imageIndex == 8 || imageIndex == 10 || imageIndex == 12 || imageIndex == 16 || imageIndex == 18)
             {
@@ -2253,6 +2261,7 @@ namespace ZenviLio.Pritatra.Business
                 userInfo.CheckoutTableObject = this.copyTableInfo.CheckoutTableObject;
                 userInfo.CheckoutTableObjectFileType = this.copyTableInfo.CheckoutTableObjectFileType;
                 userInfo.ImageIndex = this.copyTableInfo.ImageIndex;
+                userInfo.IsGroupDirectory = this.tsbGDDirectory.Text == Function.GroupDirectory ? 0 : 1;
                 if (userInfo.Save() == false)
                 {
                     MessageBox.Show(this, "复制表格失败!", "失败", MessageBoxButtons.OK, 
@@ -3323,14 +3332,11 @@ namespace ZenviLio.Pritatra.Business
             {
                 if (cell[0].Column == -1)
                 {
-                    // Both the count and Add grow the sheet, so one click adds two rows in all,
-                    // one of them at the selected row.
-                    sheetView.Rows.Count += 1;
+                    // Add grows the sheet by the row it inserts at the selected row.
                         sheetView.Rows.Add(cell[0].Row,1);
                 }
                 else if (cell[0].Row == -1)
                 {
-                    sheetView.Columns.Count += 1;
                         sheetView.Columns.Add(cell[0].Column,1);
                 }
             }

@@ -541,6 +541,8 @@ namespace ZenviLio.Pritatra.Business
             }
             catch (System.Exception ex)
             {
+                // The grid no longer holds the previous table, so nothing is saved over it.
+                SpreadGrid.Tag = null;
                 OpenNewSheet();
                 Log.GetInstance().Error(ex);
                 return;
@@ -1627,13 +1629,13 @@ namespace ZenviLio.Pritatra.Business
         }
 
         /// <summary>
-        /// Clears the first selection's data and formatting without changing spans, by passing
-        /// false.
+        /// Removes the span that starts at the first selection, keeping the cells' data and
+        /// formatting.
         /// </summary>
         private void tsmiSplitCell_Click(object sender, EventArgs e)
         {
             CellRange range = SpreadGrid.ActiveSheet.GetSelection(0);
-            SpreadGrid.ActiveSheet.ClearRange(range.Row, range.Column, range.RowCount, range.ColumnCount, false);
+            SpreadGrid.ActiveSheet.RemoveSpanCell(range.Row, range.Column);
         }
         #region 清空单元格
         private void tsmiDeleteCellContent_Click(object sender, EventArgs e)

@@ -565,19 +565,12 @@ namespace ZenviLio.Pritatra
             else if (itemName == "rButtonUpdate") //更新软件
             {
                 m_ButtonClick = ButtonClick.UpdateSoftware;
-                // The updater dialog runs on its own thread and touches controls on it, so the
-                // cross-thread check is switched off for the whole process.
-                Control.CheckForIllegalCrossThreadCalls = false;
-                Thread thread = new Thread(new ThreadStart(() =>
-                {
-                    frmUpdate frmUp = new frmUpdate(software, true);
-                    frmUp.StartPosition = FormStartPosition.CenterScreen;
-                    frmUp.ShowDialog(this);
-                    frmUp.Dispose();
-                }));
-                // STA is required for a thread that shows a Windows Forms dialog.
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
+                // The updater dialog is owned by this window, so it runs on this window's thread,
+                // as the automatic update dialog does; its download runs in the background.
+                frmUpdate frmUp = new frmUpdate(software, true);
+                frmUp.StartPosition = FormStartPosition.CenterScreen;
+                frmUp.ShowDialog(this);
+                frmUp.Dispose();
             }
             else if (itemName == "rButtonDataPigeonhole")//资料归档
             {
@@ -875,8 +868,10 @@ namespace ZenviLio.Pritatra
         /// </summary>
         private void OpenEngineerFile(string fileName)
         {
-            IDBDatafile = new SQLite(DataBaseType.PROJECT, fileName);
-            if (!IDBDatafile.CheckDBPassword())
+            // The file becomes the current data file only once it opens, so a cancelled password
+            // leaves an open project on its own file.
+            IDataBase dataFile = new SQLite(DataBaseType.PROJECT, fileName);
+            if (!dataFile.CheckDBPassword())
             {
                 frmInput frmI = new frmInput("请输入密码", "");
                 frmI.SetPasswordChar('*');
@@ -884,14 +879,15 @@ namespace ZenviLio.Pritatra
                 {
                     return;
                 }
-                IDBDatafile.Password = Function.Encrypt(frmI.ReturnText, Function.PasswordKey);
-                if (!IDBDatafile.CheckDBPassword())
+                dataFile.Password = Function.Encrypt(frmI.ReturnText, Function.PasswordKey);
+                if (!dataFile.CheckDBPassword())
                 {
                     MessageBox.Show(this, "密码错误，请重试.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     OpenEngineerFile(fileName);
                     return;
                 }
             }
+            IDBDatafile = dataFile;
             // Older data files are upgraded to the template version read at startup before any
             // form reads them.
             int DataVersion = GetDataFileVersion(IDBDatafile);
@@ -1235,8 +1231,9 @@ namespace ZenviLio.Pritatra
             frmDataManage form = sender as frmDataManage;
             form.BackupDataFile();        //只要窗口关闭就备份一次数据文件...
             BindFormClick(form.Controls, false);
-            // Commands that check m_EngineerInfo for null stop working after a close.
-            this.m_EngineerInfo = null;
+            // Commands that check m_EngineerInfo for null stop working after the current project's
+            // window closes; an earlier project's close leaves the current one's info.
+            if (form == m_frmDataManage) this.m_EngineerInfo = null;
             // A closed window leaves the stack of docked windows.
             m_WindowsMaxStack = new Stack<frmDataManage>(m_WindowsMaxStack.Where(f => f != form).Reverse());
             form.Dispose();
