@@ -22,6 +22,11 @@ namespace ZenviLio.Pritatra.Tests
             owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
         }
 
+        private static SheetView TempletSheet(frmTempletManage form)
+        {
+            return ((FpSpread)typeof(frmTempletManage).GetField("fpSpreadTemplet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).ActiveSheet;
+        }
+
         private static ucExcelGrid NewGrid()
         {
             return new ucExcelGrid(null, new SQLite(DataBaseType.LIBDB), new SQLite(DataBaseType.Datafile, Function.GetRunPath("工程管理\\localdb.jrzl")), null);
@@ -85,8 +90,7 @@ namespace ZenviLio.Pritatra.Tests
                 foreach (Tuple<SheetView, object, string, string> target in new[]
                 {
                     Tuple.Create(editor.ExcelGrid.fpSpread.ActiveSheet, (object)editor, "tsbAddRow_Click", "tsbAddColumn_Click"),
-                    Tuple.Create(((FpSpread)typeof(frmTempletManage).GetField("fpSpreadTemplet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).ActiveSheet,
-                        (object)form, "ribbonButtonAddRow_Click", "ribbonButtonAddColumn_Click")
+                    Tuple.Create(TempletSheet(form), (object)form, "ribbonButtonAddRow_Click", "ribbonButtonAddColumn_Click")
                 })
                 {
                     SheetView sheet = target.Item1;
@@ -113,7 +117,7 @@ namespace ZenviLio.Pritatra.Tests
         {
             using (frmTempletManage form = new frmTempletManage(UserRightType.Admin))
             {
-                SheetView sheet = ((FpSpread)typeof(frmTempletManage).GetField("fpSpreadTemplet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).ActiveSheet;
+                SheetView sheet = TempletSheet(form);
                 sheet.Cells[1, 1].Font = new Font("宋体", 9, FontStyle.Bold | FontStyle.Italic);
                 sheet.AddSelection(1, 1, 1, 1);
                 Click(form, "ribbonComboBoxFontSize_DropDownItemClicked", new RibbonItemEventArgs(new RibbonButton { Text = "14" }));

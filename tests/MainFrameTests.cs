@@ -48,6 +48,16 @@ namespace ZenviLio.Pritatra.Tests
             return Path.Combine(dir, name + ".jrzl");
         }
 
+        // 如双击工程文件那样启动主窗体，等工程打开
+        private static mainFrame StartWithProject(string name, string number)
+        {
+            mainFrame frame = new mainFrame();
+            frame.FilePath = NewProject(name, number);
+            frame.Show();
+            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            return frame;
+        }
+
         private static void OpenEngineerFile(mainFrame frame, string file)
         {
             frame.GetType().GetMethod("OpenEngineerFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frame, new object[] { file });
@@ -102,10 +112,7 @@ namespace ZenviLio.Pritatra.Tests
         [Fact]
         public void ClosedWindowLeavesTheLayoutCommands()
         {
-            mainFrame frame = new mainFrame();
-            frame.FilePath = NewProject("窗口工程", "MF-2");
-            frame.Show();
-            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            mainFrame frame = StartWithProject("窗口工程", "MF-2");
             frmDataManage first = (frmDataManage)Field(frame, "m_frmDataManage");
             OpenEngineerFile(frame, frame.FilePath);
             frmDataManage second = (frmDataManage)Field(frame, "m_frmDataManage");
@@ -125,10 +132,7 @@ namespace ZenviLio.Pritatra.Tests
         [Fact]
         public void CancelledPasswordLeavesTheOpenProjectOnItsFile()
         {
-            mainFrame frame = new mainFrame();
-            frame.FilePath = NewProject("开着的工程", "MF-3");
-            frame.Show();
-            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            mainFrame frame = StartWithProject("开着的工程", "MF-3");
             IDataBase open = frame.IDBDatafile;
             string locked = NewProject("有密码的工程", "MF-4");
             new SQLite(DataBaseType.Datafile, locked).SetDBPassword(Function.Encrypt("123", Function.PasswordKey));
@@ -144,10 +148,7 @@ namespace ZenviLio.Pritatra.Tests
         [Fact]
         public void SystemSetOpensAfterAnEarlierProjectCloses()
         {
-            mainFrame frame = new mainFrame();
-            frame.FilePath = NewProject("先开的工程", "MF-5");
-            frame.Show();
-            PumpUntil(() => Field(frame, "m_ExcelGrid") != null);
+            mainFrame frame = StartWithProject("先开的工程", "MF-5");
             frmDataManage first = (frmDataManage)Field(frame, "m_frmDataManage");
             OpenEngineerFile(frame, NewProject("后开的工程", "MF-6"));
             first.IsCodeClsoe = ((frmDataManage)Field(frame, "m_frmDataManage")).IsCodeClsoe = true;
